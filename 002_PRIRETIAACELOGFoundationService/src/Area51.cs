@@ -1,0 +1,61 @@
+using System;
+using Microsoft.Win32;
+
+
+namespace PRIRETIA.ACE.LOG.Foundation.Service
+{
+	internal sealed class Area51
+	{
+		public readonly string s;
+		public bool d = false;
+
+		public Area51(string myAreaAsString)
+		{
+			s = myAreaAsString;
+		}
+
+		public sealed override int GetHashCode()
+		{
+			return s.GetHashCode();
+		}
+
+		public sealed override string ToString()
+		{
+			return s.ToString();
+		}
+
+		public sealed override bool Equals(object obj)
+		{
+			return s.Equals(obj);
+		}
+
+		/// <summary>
+		/// Sets d to true only when the area's subkey exists under the current user's debugging
+		/// key; the key's values are not read.
+		/// </summary>
+		public void Check()
+		{
+			// Reset first so a missing key or a failed open leaves the area off.
+			d = false;
+
+			RegistryKey key = null;
+
+			try
+			{
+				key = Registry.CurrentUser.OpenSubKey( @"Software\PRIRETIA\ACE\Debugging\" + s );
+				if( null != key )
+				   d = true;
+			}
+			catch( Exception e )
+			{
+				Services.Exception(e);
+			}
+			finally
+			{
+				// The key is closed on every path, including after a logged exception.
+				if( null != key )
+					key.Close();
+			}
+		}
+	}
+}

@@ -1,0 +1,42 @@
+using System;
+using PRIRETIA.ACE.LOG.Foundation.Shared;
+
+
+#region Published Object
+
+namespace PRIRETIA.ACE.LOG.Foundation.Service
+{
+	/// <summary>
+	/// Equality, hashing and text all come from o, so o must be set before the object is compared,
+	/// hashed or printed.
+	/// </summary>
+	[Serializable]
+	internal sealed class PublishedObject
+	{
+		public string n;
+		public string s;
+		public string t;
+		public MBRO o;
+
+		#region System.Object overrides
+
+		public sealed override string ToString()
+		{
+			return o.ToString();
+		}
+
+		public sealed override int GetHashCode()
+		{
+			return o.GetHashCode();
+		}
+
+		public sealed override bool Equals(object obj)
+		{
+			return o.Equals(obj);
+		}
+
+		#endregion
+	}
+}
+
+#endregion
