@@ -7,7 +7,7 @@ using PRIRETIA.ACE.LOG.Foundation.Shared;
 namespace PRIRETIA.ACE.LOG.Foundation.Service
 {
 	/// <summary>
-	/// Equality, hashing and text all come from o, so o must be set before the object is compared,
+	/// An item equals itself and its o; hashing and text come from o, so o must be set before the object is compared,
 	/// hashed or printed.
 	/// </summary>
 	[Serializable]
@@ -32,7 +32,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 
 		public sealed override bool Equals(object obj)
 		{
-			return o.Equals(obj);
+			return ReferenceEquals(this, obj) || o.Equals(obj);
 		}
 
 		#endregion

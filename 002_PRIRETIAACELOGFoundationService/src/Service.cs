@@ -483,7 +483,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 				{
 				for(int i = 0; i < subKeys.Length; ++i)
 					{
-					haveLogReg = (subKeys[i].IndexOf(remoteLoggerName) >= 0);
+					haveLogReg = (subKeys[i].IndexOf(remoteLoggerName, StringComparison.OrdinalIgnoreCase) >= 0);
 					if(haveLogReg)
 						{	break;}
 					}
@@ -658,6 +658,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 			regKey = Registry.CurrentUser.CreateSubKey(@"Software\PRIRETIA\ACE\" + publishType + @"\" + objName);
 			regKey.SetValue("ChannelUrl",url);
 			regKey.SetValue("ProcessID",currentProcessID);
+			regKey.Close();
 			regKey = Registry.CurrentUser.CreateSubKey(myProcessRegistry + publishType);
 			regKey.SetValue(objName,objName);
 
@@ -759,12 +760,11 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 				if(item != null)
 					{
 					if(serviceName == item.s)
-						{	nameArray[usedNamesIn] = item.n;}
+						{	nameArray[usedNamesIn++] = item.n;}
 					}
-				if((usedNamesIn = usedNamesIn + 1) >= sizeNamesArray)
-					{	break;}
 				}
 			}
+		Array.Resize(ref nameArray, usedNamesIn);
 		return nameArray;
 		}
 
