@@ -146,6 +146,8 @@ namespace Tests
 			{
 				while(null != service.UnPublish("two")) { }
 				System.Runtime.Remoting.RemotingServices.Disconnect(service);
+				foreach(System.Runtime.Remoting.Channels.IChannel channel in System.Runtime.Remoting.Channels.ChannelServices.RegisteredChannels)
+					System.Runtime.Remoting.Channels.ChannelServices.UnregisterChannel(channel);
 			}
 		}
 	}
