@@ -314,16 +314,16 @@ namespace PRIRETIA.ACE.Skin
        {
             try
             {
-                // Returns false only when the name is already current. The new name is recorded
-                // before the engine calls run.
+                // Returns false when the name is already current or the engine fails. The new name
+                // is recorded after the engine calls run.
                 if (!this.currentSkinName.Equals(skinName))
                 {
-                    this.currentSkinName = skinName;
-
                     skinner.axWbocx.LoadUIS(skinName);
                     skinner.axWbocx.ReloadUISEx();
                     skinner.axWbocx.DoWindow((int)mainForm.Handle);
                     skinner.axWbocx.RefreshWindow((int)mainForm.Handle);
+
+                    this.currentSkinName = skinName;
                 }
                 else
                 {
@@ -333,6 +333,7 @@ namespace PRIRETIA.ACE.Skin
             catch (Exception ex)
             {
                 Services.Exception(ex);
+                return false;
             }
 
             return true;

@@ -367,7 +367,7 @@ namespace PRIRETIA.ACE.Skin
 				if(previewSkinName.Equals(@"System Skin\System Skin.uis"))
 				{
 				    	// Load Up the Preview Box
-				    	System.Drawing.Image systemSkin = Image.FromFile(@"Skins\SystemSkin.bmp");
+				    	System.Drawing.Image systemSkin = Image.FromFile(Path.Combine("Skins", "SystemSkin.bmp"));
 				    
 				    	// Paint the Box
 				    	gra.DrawImage(systemSkin,0,0,this.previewSkinBox.Width,this.previewSkinBox.Height);
