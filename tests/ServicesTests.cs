@@ -24,9 +24,12 @@ namespace Tests
 
 	public class ServicesTests
 	{
-		/// <summary>"Tests.exe publish NAME": publishes a Recorder as NAME; a line on stdin destroys Services, a second ends.</summary>
+		/// <summary>"Tests.exe publish NAME": publishes a Recorder as NAME; a line on stdin destroys Services, a second ends.
+		/// "Tests.exe wizard": see WizardTests.SecondLaunch.</summary>
 		public static int Main(string[] args)
 		{
+			if ("wizard" == args[0])
+				return WizardTests.SecondLaunch();
 			Services.DefaultDomainInitialize(false, "Publisher", ShellType.GraphicUser);
 			Console.WriteLine(Services.PublishObject(new Recorder(), args[1]) ? "ready" : "failed");
 			Console.In.ReadLine();

@@ -188,6 +188,7 @@ namespace PRIRETIA.MACE
 
 					// set the new mapping in the Theoretic
 					((SPropertySetting_MAPPINGINFO) m_GraphicAdapt.displaysManagerInfo.mapping.Control).T = ((SPropertySetting_MAPPINGINFO) m_GraphicAdapt.displaysManagerInfo.mapping.Control).L;
+					m_GraphicAdapt.iAdapter.Put(m_GraphicAdapt);
 
 					// Only the controller found active in Refresh is rewritten. The other
 					// controller's list in the mapping is left unchanged.

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.IO;
 using System.Drawing;
-using System.ComponentModel;
 using System.Timers;
 using System.Windows.Forms;
 using System.Diagnostics;

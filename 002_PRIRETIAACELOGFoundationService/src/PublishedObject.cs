@@ -16,7 +16,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 		public string n;
 		public string s;
 		public string t;
-		public MBRO o;
+		public MarshalByRefObject o;
 
 		#region System.Object overrides
 

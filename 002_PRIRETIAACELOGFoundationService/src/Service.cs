@@ -322,12 +322,12 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 
 		//	A remotable method that allows access from other Domains
 
-		public MBRO GetObjectRef(string objName)
+		public IMBRO GetObjectRef(string objName)
 		{
 		IEnumerator theIndex;
 		object itemValue;
 		PublishedObject item;
-		MBRO returnValue;
+		IMBRO returnValue;
 		try
 			{
 			lock(myServices)
@@ -342,7 +342,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 						if((item.n == objName)
 						&& (item.t == ServicesName))
 							{
-							returnValue = item.o as MBRO;
+							returnValue = item.o as IMBRO;
 							return returnValue;
 							}
 						}
@@ -602,7 +602,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 		if(RemotingServices.IsTransparentProxy(obj))
 			{ ReportErrorAndThrowException("Attempted to publish a non-local remoting object: "+ obj.ToString()); }
 
-		MBRO o = obj as MBRO;
+		MarshalByRefObject o = obj as MarshalByRefObject;
 		if(null == o)
 			{	return false;	}
 		return defaultDomainServices.PublishDefault(o,
@@ -615,7 +615,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 
 		public bool PublishDefault
 			(
-			MBRO obj,
+			MarshalByRefObject obj,
 			string publishType,
 			string objName,
 			string serviceName

@@ -6,13 +6,11 @@ using System.Security;
 
 using Microsoft.Win32;
 
-using PRIRETIA.ACE.DEM.Graphics;
+using PRIRETIA.ACE.CLI.Aspect.DeviceCV.Graphics.Shared;
 using PRIRETIA.ACE.DEM.Graphics.DisplaysManager.Shared;
-using PRIRETIA.ACE.DEM.Graphics.DEMDeviceComponentvideoSettings;
-using PRIRETIA.ACE.Shared;
-using PRIRETIA.ACE.BaseDeviceRegMasks;
-using PRIRETIA.ACE.DEM.Graphics.Shared;
-using PRIRETIA.ACE.Caste.Graphics.Shared;
+using ComponentVideoDisplayCustomizedModeStruct = PRIRETIA.ACE.CLI.Aspect.CustomFormats.Graphics.Shared.DisplayCustomizedMode;
+using PRIRETIA.ACE.CLI.Aspect.CustomFormatSelection.Graphics.Dashboard.Shared;
+using PRIRETIA.ACE.CLI.Caste.Graphics.Shared;
 
 namespace PRIRETIA.ACE.Wizard
 {
@@ -116,13 +114,13 @@ namespace PRIRETIA.ACE.Wizard
 				// get the min height and width dynamically per mode...
 				if ( ModeType.m720p == currModeType )
 				{
-					MIN_WIDTH = ( uint ) popUIArgs.sDeviceCV.AdvancedTimings.MIN_WIDTH_720p;
-					MIN_HEIGHT = ( uint ) popUIArgs.sDeviceCV.AdvancedTimings.MIN_HEIGHT_720p;
+					MIN_WIDTH = ( uint ) popUIArgs.sDeviceCV.CustomFormats.MIN_WIDTH_720p;
+					MIN_HEIGHT = ( uint ) popUIArgs.sDeviceCV.CustomFormats.MIN_HEIGHT_720p;
 				}
 				else if ( ModeType.m1080i == currModeType )
 				{
-					MIN_WIDTH = ( uint ) popUIArgs.sDeviceCV.AdvancedTimings.MIN_WIDTH_1080i;
-					MIN_HEIGHT = ( uint ) popUIArgs.sDeviceCV.AdvancedTimings.MIN_HEIGHT_1080i;
+					MIN_WIDTH = ( uint ) popUIArgs.sDeviceCV.CustomFormats.MIN_WIDTH_1080i;
+					MIN_HEIGHT = ( uint ) popUIArgs.sDeviceCV.CustomFormats.MIN_HEIGHT_1080i;
 				}
 			}
 			catch ( Exception exc )
@@ -287,7 +285,7 @@ namespace PRIRETIA.ACE.Wizard
 			bool retryAdjust = false;
 
 			// A starting size the device rejects is left unchanged, so the click has no effect.
-			if ( ! popUIArgs.iDeviceCV.IsComponentVideoCustomizedModeValid ( modeInfo ) )
+			if ( ! this.IsComponentVideoCustomizedModeValid ( modeInfo ) )
 			{
 				LOG.Foundation.Services.LogError ( "Invalid base mode! " );
 				return;
@@ -356,7 +354,7 @@ namespace PRIRETIA.ACE.Wizard
 				this.EnforceBoundaryConditions ( ref modeInfo, maintainRatio );
 
 				// now if we messed up the asp ratio we need to adjust again so that wrapping doesn't mess up userMode 
-				retryAdjust = popUIArgs.iDeviceCV.IsComponentVideoCustomizedModeValid ( modeInfo ) != true;
+				retryAdjust = this.IsComponentVideoCustomizedModeValid ( modeInfo ) != true;
 
 			} while ( retryAdjust  );
 		}

@@ -782,7 +782,7 @@ namespace PRIRETIA.ACE.Wizard
                                                 }
                                             }
                                         }
-                                        else if (SDeviceTV.DeviceType == di.displayShowType && null == saspect) // there is only one TV device available if DeviceCV not exist
+                                        else if (SDeviceTV.DeviceType == di.displayShowType && (null == saspect || sMMVideoAspect == saspect)) // there is only one TV device available if DeviceCV not exist
                                         {
                                             saspect = (adapterList[firstPRIRETIASpecificAdapter] as SAdapter).iAdapter.GetSAspect("DeviceTV2." + di.displayIndex.ToString()) as SAspect;
                                             if (null != saspect)

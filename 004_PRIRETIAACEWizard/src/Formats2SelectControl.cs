@@ -6,7 +6,6 @@ using PRIRETIA.ACE.LOG.Foundation;
 using PRIRETIA.ACE.CLI.Foundation;
 using PRIRETIA.ACE.CLI.Caste.Graphics.Shared;
 using PRIRETIA.ACE.CLI.Aspect.CustomFormats.Graphics.Shared;
-using PRIRETIA.ACE.CLI.Aspect.DeviceCV.Graphics.Shared;
 using PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared;
 using PRIRETIA.ACE.CLI.Aspect.DeviceTV.Graphics.Shared;
 using PRIRETIA.ACE.CLI.Aspect.DeviceTV2.Graphics.Shared;

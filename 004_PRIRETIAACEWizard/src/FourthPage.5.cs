@@ -13,6 +13,10 @@ using PRIRETIA.ACE.CLI.Aspect.DeviceTV2.Graphics.Shared;
 using PRIRETIA.ACE.CLI.Aspect.MMVideo.Graphics.Shared;
 using PRIRETIA.ACE.CLI.Caste.Graphics.Shared;
 using PRIRETIA.ACE.ACE.Graphics.DisplaysManager.Shared;
+// This part serves the version 2 device, whose formats the DeviceCV namespace also names.
+using ConnectType = PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared.ConnectType;
+using FormatsInfo = PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared.FormatsInfo;
+using JapaneseFormats = PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared.JapaneseFormats;
 
 namespace PRIRETIA.ACE.Wizard
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SkinFactory;
 
 using PRIRETIA.ACE.ACE.Graphics.DisplaysManager.Shared;
 using PRIRETIA.ACE.CLI.Aspect.CustomFormats.Graphics.Shared;

@@ -206,7 +206,7 @@ namespace PRIRETIA.ACE.Wizard
                 optimizedModeText480i = this.lblstr480iOptimized.Text + " ( 640 x 432 @ 30" + this.lblstrPage4HZ.Text + " )";
                 standardModeText480p = this.lblstr480pStandard.Text + " ( 720 x 480 @ 60" + this.lblstrPage4HZ.Text + " )";
                 optimizedModeText480p = this.lblstr480pOptimized.Text + " ( 640 x 432 @ 60" + this.lblstrPage4HZ.Text + " )";
-                // The 540p captions get no resolution suffix, unlike the other TV modes.
+                // The 540p label texts carry their own resolution suffix.
                 standardModeText540p = this.lblstr540pStandard.Text;
                 optimizedModeText540p = this.lblstr540pOptimized.Text;
                 standardModeText720p = this.lblstr720pStandard.Text + " ( 1280 x 720 @ 60" + this.lblstrPage4HZ.Text + " )";

@@ -4,11 +4,6 @@ namespace PRIRETIA.ACE.Wizard
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using PRIRETIA.ACE.Software.Services.Managers.Caste;
-	using PRIRETIA.ACE.Software.Services.Styles;
-	using PRIRETIA.ACE.Software.Services.Serialization;
-	using PRIRETIA.ACE.Software.Services.Caste.Serialization;
-	using PRIRETIA.ACE.Software.SkinFactory;
 	using CV_DEVICE = PRIRETIA.ACE.CLI.Aspect.DeviceCV.Graphics.Shared;
 	using PRIRETIA.ACE.CLI.Aspect.DeviceCV.Graphics.Shared;
     using PRIRETIA.ACE.LOG.Foundation;

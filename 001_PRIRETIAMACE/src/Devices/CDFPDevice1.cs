@@ -34,7 +34,7 @@ namespace PRIRETIA.MACE.Devices
             // the forced troubleshoot settings.
             System.Collections.ArrayList MList = SGAdapt.displaysManagerInfo.modeList;
 
-            foreach ( PRIRETIA.ACE.DEM.Graphics.DisplaysManager.Shared.MODEINFO mode in MList )
+            foreach ( CUSC.MODEINFO mode in MList )
             {
                 // Only 640x480 at 60 counts as 480p; the same values are used by getResolution for
                 // MODE480P.
@@ -69,7 +69,7 @@ namespace PRIRETIA.MACE.Devices
 
             // The current mode is read from Control.C, while setOptimized writes its changes to
             // Control.L.
-            PRIRETIA.ACE.DEM.Graphics.DisplaysManager.Shared.MODEINFO ModeInfo = SGAdapt.displaysManagerInfo.mode.Control.C;
+            CUSC.MODEINFO ModeInfo = SGAdapt.displaysManagerInfo.mode.Control.C;
 
             // Standard formats
             if ((ModeInfo.yRes == m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_HEIGHT_1080i) &&
@@ -261,7 +261,7 @@ namespace PRIRETIA.MACE.Devices
         //returns 1 for a standard mode, 0 for an optimized custom mode and 2 otherwise
         public int getOptimized( CUSC.SGraphicsAdapter SGAdapt)
         {
-            PRIRETIA.ACE.DEM.Graphics.DisplaysManager.Shared.MODEINFO ModeInfo; 
+            CUSC.MODEINFO ModeInfo; 
             ModeInfo = SGAdapt.displaysManagerInfo.mode.Control.C;
 
             // && binds tighter than ||, so this is three separate width, height and rate checks,
