@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using PRIRETIA.ACE.LOG.Foundation;
 
 namespace PRIRETIA.ACE.CLI.Foundation
@@ -119,10 +120,19 @@ namespace PRIRETIA.ACE.CLI.Foundation
 	public partial class CasteValueChanges : MBRO
 	{
 		private IObserveCasteValueChanges m_Observer;
+		private Control m_Control;
 
 		public CasteValueChanges(IObserveCasteValueChanges observer)
 		{
 			m_Observer = observer;
+		}
+
+		/// <summary>
+		/// forwards on the UI thread of the control
+		/// </summary>
+		public CasteValueChanges(IObserveCasteValueChanges observer, Control control) : this(observer)
+		{
+			m_Control = control;
 		}
 
 		public void NotifyCasteValueChanges(SCaste newSCaste)

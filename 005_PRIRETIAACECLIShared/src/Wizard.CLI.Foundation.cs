@@ -135,19 +135,6 @@ namespace PRIRETIA.ACE.CLI.Foundation
 		}
 	}
 
-	public partial class CasteValueChanges
-	{
-		private Control m_Control;
-
-		/// <summary>
-		/// forwards on the UI thread of the control
-		/// </summary>
-		public CasteValueChanges(IObserveCasteValueChanges observer, Control control) : this(observer)
-		{
-			m_Control = control;
-		}
-	}
-
 	/// <summary>
 	/// Lives in the observer's process; the Runtime calls it across processes and it forwards
 	/// the aspect to the observer, on the UI thread of the control.
