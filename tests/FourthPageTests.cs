@@ -249,7 +249,16 @@ namespace Tests
 				Pump(() => 1 == ((SDeviceCV)w.Aspect("DeviceCV.4")).CustomFormats.Control.C.Count);
 				PRIRETIA.ACE.CLI.Aspect.CustomFormats.Graphics.Shared.DisplayCustomizedMode added = ((SDeviceCV)w.Aspect("DeviceCV.4")).CustomFormats.Control.C.GetFormatAt(0);
 				Assert.Equal("1280x720:1279x718@60", added.baseModeWidth + "x" + added.baseModeHeight + ":" + added.modeWidth + "x" + added.modeHeight + "@" + added.refreshRate);
-				Pump(() => w.Control<ComboBox>("cbCVModes").Items.Contains("720p Custom ( 1279 x 718 @ 60Hz )"));
+				ComboBox modes = w.Control<ComboBox>("cbCVModes");
+				Pump(() => modes.Items.Contains("720p Custom ( 1279 x 718 @ 60Hz )"));
+
+				// The committed format is a mode the display offers.
+				modes.SelectedItem = "720p Custom ( 1279 x 718 @ 60Hz )";
+				w.Apply();
+				MODEINFO mode = w.Adapter(0).displaysManagerInfo.mode.Control.C;
+				Assert.Equal("1279x718@60", mode.xRes + "x" + mode.yRes + "@" + mode.refreshRate);
+				Assert.Equal("720p Custom ( 1279 x 718 @ 60Hz )", modes.SelectedItem);
+				Assert.False(w.Control<Button>("btnApply").Enabled);
 			}
 		}
 

@@ -127,6 +127,18 @@ namespace PRIRETIA.ACE.Runtime
 			}
 		}
 
+		/// <summary>
+		/// the committed custom formats (none if the aspect has no CustomFormats)
+		/// </summary>
+		internal DisplayCustomizedModeList CommittedCustomFormats()
+		{
+			lock (this)
+			{
+				FieldInfo f = m_S.GetType().GetField("CustomFormats");
+				return (null == f) ? new DisplayCustomizedModeList() : (f.GetValue(m_S) as SCustomFormats).Control.C;
+			}
+		}
+
 		#endregion
 
 		#region settings

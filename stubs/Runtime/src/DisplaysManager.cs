@@ -5,12 +5,15 @@
 //       through which the card's controllers are driven; default the adapter itself
 //   <Mode ... colourDepth="32" displays="4" />  bits per pixel (default 32); offered only while one
 //       of these displays is on the first controller (default: with every display)
+// Each committed custom format of a component video device aspect (DeviceCV.n, DeviceCV2.n) is a
+// mode that display n offers, at the format's refresh rate, for as long as it is committed.
 // A mode the mapped display does not offer is not taken by Apply.
 using System;
 using System.Collections;
 using System.Xml;
 using PRIRETIA.ACE.CLI.Foundation;
 using PRIRETIA.ACE.CLI.Caste.Graphics.Shared;
+using PRIRETIA.ACE.CLI.Aspect.CustomFormats.Graphics.Shared;
 using PRIRETIA.ACE.ACE.Graphics.DisplaysManager.Shared;
 
 namespace PRIRETIA.ACE.Runtime
@@ -143,12 +146,43 @@ namespace PRIRETIA.ACE.Runtime
 			}
 		}
 
+		/// <summary>
+		/// the configured modes and those of the committed component video custom formats, with
+		/// the displays that offer each
+		/// </summary>
+		private ArrayList Modes(ArrayList modeDisplays)
+		{
+			ArrayList modes = new ArrayList(m_Modes);
+			modeDisplays.AddRange(m_ModeDisplays);
+			foreach (DictionaryEntry entry in m_Aspects)
+			{
+				string[] szName = ((string) entry.Key).Split('.');
+				if ("DeviceCV" == szName[0] || "DeviceCV2" == szName[0])
+				{
+					DisplayCustomizedModeList formats = (entry.Value as DeviceAspect).CommittedCustomFormats();
+					for (int i = 0; i < formats.Count; ++i)
+					{
+						MODEINFO mi = new MODEINFO();
+						mi.xRes			= (int) formats.GetFormatAt(i).modeWidth;
+						mi.yRes			= (int) formats.GetFormatAt(i).modeHeight;
+						mi.refreshRate	= (int) formats.GetFormatAt(i).refreshRate;
+						mi.colourDepth	= 32;
+						modes.Add(mi);
+						modeDisplays.Add(Indexes(szName[1]));
+					}
+				}
+			}
+			return modes;
+		}
+
 		private bool Offered(MODEINFO mode, ArrayList displays)
 		{
-			for (int i = 0; i < m_Modes.Count; ++i)
+			ArrayList modeDisplays = new ArrayList();
+			ArrayList modes = Modes(modeDisplays);
+			for (int i = 0; i < modes.Count; ++i)
 			{
-				MODEINFO mi = m_Modes[i] as MODEINFO;
-				ArrayList offeredBy = m_ModeDisplays[i] as ArrayList;
+				MODEINFO mi = modes[i] as MODEINFO;
+				ArrayList offeredBy = modeDisplays[i] as ArrayList;
 				if (mi.xRes == mode.xRes && mi.yRes == mode.yRes && mi.refreshRate == mode.refreshRate)
 				{
 					if (0 == offeredBy.Count)

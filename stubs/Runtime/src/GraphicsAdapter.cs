@@ -146,7 +146,7 @@ namespace PRIRETIA.ACE.Runtime
 				DisplaysManagerInfo info = new DisplaysManagerInfo();
 				sa.displaysManagerInfo = info;
 				info.availableDisplays.AddRange(m_Displays);
-				info.modeList.AddRange(m_Modes);
+				info.modeList.AddRange(Modes(new ArrayList()));
 				info.firstControllerList.AddRange(m_FirstCandidates);
 				info.secondControllerList.AddRange(m_SecondCandidates);
 				info.mapping.Control.C = m_MappingC;
