@@ -40,7 +40,7 @@ namespace PRIRETIA.ACE.Runtime
 		protected DeviceAspect(SAspect s, XmlElement xAspect)
 		{
 			m_S = s;
-			SCustomFormats cf = s.GetType().GetField("CustomFormats") == null ? null : s.GetType().GetField("CustomFormats").GetValue(s) as SCustomFormats;
+			SCustomFormats cf = CustomFormats(s);
 			if (null != cf)
 			{
 				cf.VALID_BASE_MODE_WIDTH_720p	= 1280;	cf.VALID_BASE_MODE_HEIGHT_720p	= 720;	cf.VALID_REFRESH_RATE_720p	= 60;
@@ -116,7 +116,7 @@ namespace PRIRETIA.ACE.Runtime
 		{
 			lock (this)
 			{
-				SCustomFormats cf = m_S.GetType().GetField("CustomFormats").GetValue(m_S) as SCustomFormats;
+				SCustomFormats cf = CustomFormats(m_S);
 				bool b720p = (mode.baseModeWidth == cf.VALID_BASE_MODE_WIDTH_720p) && (mode.baseModeHeight == cf.VALID_BASE_MODE_HEIGHT_720p)
 					&& (mode.refreshRate == cf.VALID_REFRESH_RATE_720p);
 				bool b1080i = (mode.baseModeWidth == cf.VALID_BASE_MODE_WIDTH_1080i) && (mode.baseModeHeight == cf.VALID_BASE_MODE_HEIGHT_1080i)
@@ -134,9 +134,18 @@ namespace PRIRETIA.ACE.Runtime
 		{
 			lock (this)
 			{
-				FieldInfo f = m_S.GetType().GetField("CustomFormats");
-				return (null == f) ? new DisplayCustomizedModeList() : (f.GetValue(m_S) as SCustomFormats).Control.C;
+				SCustomFormats cf = CustomFormats(m_S);
+				return (null == cf) ? new DisplayCustomizedModeList() : cf.Control.C;
 			}
+		}
+
+		/// <summary>
+		/// the snapshot's custom formats, null if it has none
+		/// </summary>
+		private static SCustomFormats CustomFormats(SAspect s)
+		{
+			FieldInfo f = s.GetType().GetField("CustomFormats");
+			return (null == f) ? null : f.GetValue(s) as SCustomFormats;
 		}
 
 		#endregion

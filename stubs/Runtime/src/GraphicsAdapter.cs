@@ -31,7 +31,7 @@ namespace PRIRETIA.ACE.Runtime
 	{
 		private int			m_iIndex;
 		private bool		m_bClone, m_bStretch, m_bExtended;
-		private ArrayList	m_Displays = new ArrayList();
+		private ArrayList	m_Displays;
 		private ArrayList	m_FirstCandidates = new ArrayList();
 		private ArrayList	m_SecondCandidates = new ArrayList();
 		private ArrayList	m_Modes = new ArrayList();
@@ -48,14 +48,7 @@ namespace PRIRETIA.ACE.Runtime
 			m_bStretch	= ("true" == xAdapter.GetAttribute("stretch"));
 			m_bExtended	= ("true" == xAdapter.GetAttribute("extended"));
 
-			foreach (XmlElement x in xAdapter.SelectNodes("Display"))
-			{
-				DISPLAYINFO di = new DISPLAYINFO();
-				di.displayIndex		= Int32.Parse(x.GetAttribute("index"));
-				di.displayShowType	= ShowType(x.GetAttribute("type"));
-				di.displayStatus	= ("true" == x.GetAttribute("status"));
-				m_Displays.Add(di);
-			}
+			m_Displays = Displays(xAdapter);
 
 			XmlElement xMapping = xAdapter.SelectSingleNode("Mapping") as XmlElement;
 			m_MappingC.firstController	= Indexes(xMapping.GetAttribute("first"));
@@ -105,6 +98,24 @@ namespace PRIRETIA.ACE.Runtime
 		{
 			int iType = Array.IndexOf(new string[] { "CRT", "TV", "LCD", "DFP", "CV" }, szType);
 			return (iType >= 0) ? iType : Int32.Parse(szType);
+		}
+
+		/// <summary>
+		/// the configured displays
+		/// </summary>
+		private static ArrayList Displays(XmlElement xAdapter)
+		{
+			ArrayList displays = new ArrayList();
+			foreach (XmlElement x in xAdapter.SelectNodes("Display"))
+			{
+				DISPLAYINFO di = new DISPLAYINFO();
+				di.displayIndex		= Int32.Parse(x.GetAttribute("index"));
+				di.displayShowType	= ShowType(x.GetAttribute("type"));
+				di.displayStatus	= ("true" == x.GetAttribute("status"));
+				di.displayName		= x.GetAttribute("name");
+				displays.Add(di);
+			}
+			return displays;
 		}
 
 		private static ArrayList Indexes(string szList)

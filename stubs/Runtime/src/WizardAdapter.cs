@@ -42,12 +42,6 @@ namespace PRIRETIA.ACE.Runtime
 			m_bActive			= ("true" == xAdapter.GetAttribute("active"));
 			m_iControllerCount	= Int32.Parse(xAdapter.GetAttribute("controllers"));
 
-			XmlNodeList xDisplays = xAdapter.SelectNodes("Display");
-			for (int i = 0; i < xDisplays.Count; ++i)
-			{
-				(m_Displays[i] as DISPLAYINFO).displayName = (xDisplays[i] as XmlElement).GetAttribute("name");
-			}
-
 			string szManner = (xAdapter.SelectSingleNode("Mapping") as XmlElement).GetAttribute("manner");
 			if (0 < szManner.Length)
 			{
@@ -164,16 +158,7 @@ namespace PRIRETIA.ACE.Runtime
 		/// </summary>
 		internal bool Detect(XmlElement xAdapter)
 		{
-			ArrayList displays = new ArrayList();
-			foreach (XmlElement x in xAdapter.SelectNodes("Display"))
-			{
-				DISPLAYINFO di = new DISPLAYINFO();
-				di.displayIndex		= Int32.Parse(x.GetAttribute("index"));
-				di.displayShowType	= ShowType(x.GetAttribute("type"));
-				di.displayStatus	= ("true" == x.GetAttribute("status"));
-				di.displayName		= x.GetAttribute("name");
-				displays.Add(di);
-			}
+			ArrayList displays = Displays(xAdapter);
 
 			lock (this)
 			{
