@@ -10,6 +10,7 @@ namespace Tests
 	using PRIRETIA.ACE.Wizard;
 	using PRIRETIA.ACE.Wizard.Foundation;
 	using Xunit;
+	using static Fields;
 
 	/// <summary>
 	/// The component-video format pages in the wizard, against the Runtime stand-in with one CV
@@ -79,16 +80,6 @@ namespace Tests
 				Services.Destroy();
 				m_Runtime.Dispose();
 			}
-		}
-
-		private static T Field<T>(object o, string name)
-		{
-			for (Type t = o.GetType(); null != t; t = t.BaseType)
-			{
-				FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-				if (null != f) { return (T)f.GetValue(o); }
-			}
-			throw new MissingFieldException(o.GetType().Name, name);
 		}
 
 		private static bool Checked(ButtonBase box)

@@ -15,6 +15,7 @@ namespace Tests
 	using PRIRETIA.ACE.ACE.Graphics.DisplaysManager.Shared;
 	using PRIRETIA.ACE.Wizard;
 	using Xunit;
+	using static Fields;
 
 	/// <summary>
 	/// The wizard's summary page (FourthPage) and custom format dialog against the Runtime
@@ -82,13 +83,13 @@ namespace Tests
 				Form.FirstLoadPage = "FourthPage";
 				Form.AddPages(Form);
 				Form.Show();
-				Page = Get<FourthPage>(Form, "fourthPage");
+				Page = Field<FourthPage>(Form, "fourthPage");
 				Pump(() => Form.CurrentPage == Page);
 			}
 
 			public T Control<T>(string name)
 			{
-				return Get<T>(Page, name);
+				return Field<T>(Page, name);
 			}
 
 			public SGraphicsAdapter Adapter(int index)
@@ -104,7 +105,7 @@ namespace Tests
 			public void Apply()
 			{
 				Control<Button>("btnApply").PerformClick();
-				Pump(() => Get<Button>(Form, "m_nextButton").Enabled);
+				Pump(() => Field<Button>(Form, "m_nextButton").Enabled);
 			}
 
 			public void Dispose()
@@ -114,19 +115,6 @@ namespace Tests
 				Services.Destroy();
 				m_Runtime.Dispose();
 			}
-		}
-
-		private static T Get<T>(object o, string name)
-		{
-			for (Type type = o.GetType(); null != type; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-				if (null != field)
-				{
-					return (T)field.GetValue(o);
-				}
-			}
-			throw new MissingFieldException(name);
 		}
 
 		/// <summary>
@@ -154,11 +142,11 @@ namespace Tests
 		{
 			using (Wizard w = new Wizard(false, MANNERISM.NULL, false, 1))
 			{
-				Assert.Equal("Single Display", Get<Label>(w.Page, "m_titleLabel").Text);
+				Assert.Equal("Single Display", Field<Label>(w.Page, "m_titleLabel").Text);
 				Assert.Equal("Display: Television", w.Control<Label>("lbDisplay1").Text);
 				Assert.Equal("Resolution: 1024 x 768 @ 60Hz", w.Control<Label>("lbResolution1").Text);
 				Assert.Equal("Colours: Highest (32 bit)", w.Control<Label>("lbColorDepth1").Text);
-				Assert.False(Get<Button>(w.Form, "m_nextButton").Enabled);
+				Assert.False(Field<Button>(w.Form, "m_nextButton").Enabled);
 
 				w.Apply();
 				Assert.Equal("1||" + (int)MANNERISM.SINGLE, Mapping(w.Adapter(0).displaysManagerInfo.mapping.Control.C));
@@ -187,7 +175,7 @@ namespace Tests
 		{
 			using (Wizard w = new Wizard(false, MANNERISM.CLONE, true, 0, 1))
 			{
-				Assert.Equal("Same Desktop with Full-Screen Video", Get<Label>(w.Page, "m_titleLabel").Text);
+				Assert.Equal("Same Desktop with Full-Screen Video", Field<Label>(w.Page, "m_titleLabel").Text);
 				w.Apply();
 				Assert.Equal(1, ((SMMVideo)w.Aspect("MMVideo")).theaterFeature.displayMode.C);
 			}
@@ -234,13 +222,13 @@ namespace Tests
 					Form dialog = Application.OpenForms["AdvTimingsSelectionDialog"];
 					if (null == dialog) { return; }
 					timer.Stop();
-					Get<CheckBox>(dialog, "chbAspect").Checked = true;
-					Get<Button>(dialog, "btnDecHoriz").PerformClick();
-					widths += Get<TextBox>(dialog, "tbWidth").Text + "x" + Get<TextBox>(dialog, "tbHeight").Text + " ";
-					Get<CheckBox>(dialog, "chbAspect").Checked = false;
-					Get<Button>(dialog, "btnDecVert").PerformClick();
-					widths += Get<TextBox>(dialog, "tbWidth").Text + "x" + Get<TextBox>(dialog, "tbHeight").Text;
-					Get<Button>(dialog, "btnAccept").PerformClick();
+					Field<CheckBox>(dialog, "chbAspect").Checked = true;
+					Field<Button>(dialog, "btnDecHoriz").PerformClick();
+					widths += Field<TextBox>(dialog, "tbWidth").Text + "x" + Field<TextBox>(dialog, "tbHeight").Text + " ";
+					Field<CheckBox>(dialog, "chbAspect").Checked = false;
+					Field<Button>(dialog, "btnDecVert").PerformClick();
+					widths += Field<TextBox>(dialog, "tbWidth").Text + "x" + Field<TextBox>(dialog, "tbHeight").Text;
+					Field<Button>(dialog, "btnAccept").PerformClick();
 				};
 				timer.Start();
 				w.Control<Button>("btnAdd").PerformClick();

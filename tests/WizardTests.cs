@@ -11,6 +11,7 @@ namespace Tests
 	using PRIRETIA.ACE.LOG.Foundation;
 	using PRIRETIA.ACE.Wizard;
 	using Xunit;
+	using static Fields;
 
 	/// <summary>
 	/// The Desktop Setup Wizard started by its own Main on a UI thread of this process (or as
@@ -65,16 +66,6 @@ namespace Tests
 		private static R On<R>(Control control, Func<R> f)
 		{
 			return (R)control.Invoke(f);
-		}
-
-		private static T Field<T>(object o, string name)
-		{
-			for (Type type = o.GetType(); null != type; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-				if (null != field) { return (T)field.GetValue(o); }
-			}
-			throw new MissingFieldException(name);
 		}
 
 		private static string Page(DM_Wizard w)
