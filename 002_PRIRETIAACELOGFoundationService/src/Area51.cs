@@ -24,9 +24,12 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 			return s.ToString();
 		}
 
+		/// <summary>
+		/// An area equals another area or a string with the same text.
+		/// </summary>
 		public sealed override bool Equals(object obj)
 		{
-			return s.Equals(obj);
+			return s.Equals((obj is Area51) ? obj.ToString() : obj);
 		}
 
 		/// <summary>

@@ -39,15 +39,14 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 		}
 
 		/// <summary>
-		/// This is true only when obj is a string with the same text as the key, so two
-		/// LocalisationKey instances compare unequal here.
+		/// This is true when obj is a LocalisationKey or a string with the same text as the key.
 		/// </summary>
 		public sealed override bool Equals(object obj)
 		{
 			if( obj == null )
 				return false;
 
-			return _key.Equals( obj );
+			return _key.Equals( (obj is LocalisationKey) ? obj.ToString() : obj );
 		}
 
 		public sealed override string ToString()

@@ -101,13 +101,13 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 			if(!Directory.Exists(roamingACEPath))
 				{	Directory.CreateDirectory(roamingACEPath);	}
 
-			Registry.CurrentUser.CreateSubKey(@"Software\PRIRETIA\ACE\Settings");
-			Registry.CurrentUser.CreateSubKey(@"Software\PRIRETIA\ACE\Dismissables");
-			Registry.CurrentUser.CreateSubKey(@"Software\PRIRETIA\ACE\Services");
-			Registry.CurrentUser.CreateSubKey(@"Software\PRIRETIA\ACE\AppDomains");
-			Registry.CurrentUser.CreateSubKey(Processes);
+			Registry.CurrentUser.CreateSubKey(@"Software\PRIRETIA\ACE\Settings").Close();
+			Registry.CurrentUser.CreateSubKey(@"Software\PRIRETIA\ACE\Dismissables").Close();
+			Registry.CurrentUser.CreateSubKey(@"Software\PRIRETIA\ACE\Services").Close();
+			Registry.CurrentUser.CreateSubKey(@"Software\PRIRETIA\ACE\AppDomains").Close();
+			Registry.CurrentUser.CreateSubKey(Processes).Close();
 			try
-				{	Registry.LocalMachine.CreateSubKey(@"Software\PRIRETIA\ACE\Settings");	}
+				{	Registry.LocalMachine.CreateSubKey(@"Software\PRIRETIA\ACE\Settings").Close();	}
 			catch
 				{	}
 
@@ -479,6 +479,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 			RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\PRIRETIA\ACE\Services");
 			bool haveLogReg = false;
 			string[] subKeys = regKey.GetSubKeyNames();
+			regKey.Close();
 			if(subKeys != null)
 				{
 				for(int i = 0; i < subKeys.Length; ++i)
@@ -862,7 +863,9 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 						{
 						cmdLine = browserName;
 						string browserCmd = browserName + @"\shell\open\command";
+						RegistryKey startMenuInternet = browser;
 						browser = browser.OpenSubKey(browserCmd);
+						startMenuInternet.Close();
 						if(browser != null)
 							{
 							String browserCmdValue = (browser.GetValue("") as string);
