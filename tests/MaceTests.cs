@@ -3,13 +3,17 @@ namespace Tests
 	using System;
 	using System.Diagnostics;
 	using System.IO;
+	using System.Reflection;
 	using System.Threading;
 	using Microsoft.Win32;
+	using PRIRETIA.ACE.LOG.Foundation;
+	using PRIRETIA.MACE;
 	using Xunit;
 
 	/// <summary>
 	/// MACE against the Runtime stand-in: MACE.exe itself, or its MACEWnd driven by the Media Center
-	/// stand-in (each in its own process, as MACE's colour timer must not outlive its Runtime).
+	/// stand-in (each in its own process, as MACE's colour timer must not outlive its Runtime; a
+	/// MACEWnd built here is closed before its Runtime ends).
 	/// </summary>
 	[Collection("Runtime")]
 	public class MaceTests
@@ -163,6 +167,26 @@ namespace Tests
 					ehshell.Kill();
 				}
 				Assert.Equal(5000, mc.SendUntil("GetBrightness", 5000));
+			}
+
+			// A closed window's colour layer no longer watches for the shell.
+			Registry.CurrentUser.DeleteSubKeyTree(key, false);
+			using (new RuntimeProcess())
+			{
+				Services.DefaultDomainInitialize(false, "MACE", ShellType.GraphicUser);
+				bool bRuntime = false;
+				MACEWnd wnd = new MACEWnd(ref bRuntime);
+				wnd.Dispose();
+				// Their finalizers would unhook once more, when this Runtime is gone.
+				foreach (FieldInfo fi in typeof(MACEWnd).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+				{
+					if (fi.GetValue(wnd) is BaseLayer) { GC.SuppressFinalize(fi.GetValue(wnd)); }
+				}
+				Process ehshell = Process.Start(shell, "60");
+				Thread.Sleep(1500);
+				ehshell.Kill();
+				Services.Destroy();
+				Assert.Null(Registry.CurrentUser.OpenSubKey(key));
 			}
 		}
 	}

@@ -506,6 +506,11 @@ namespace PRIRETIA.MACE
 				{
 					components.Dispose();
 				}
+
+				// The layers unhook from the Runtime with the window.
+				if (m_Display != null) { m_Display.Disconnect(); }
+				if (m_Colour != null) { m_Colour.Disconnect(); }
+				if (m_Resolution != null) { m_Resolution.Disconnect(); }
 			}
 			base.Dispose(disposing);
 		}

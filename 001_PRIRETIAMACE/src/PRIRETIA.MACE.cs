@@ -523,6 +523,13 @@ namespace PRIRETIA.MACE
 			// fresh delegate would not match it.
 			m_SGraphicCaste.iCaste.CasteValueChanges -= notifyCasteValueChanges;
 			notifyCasteValueChanges = null;
+
+			// The colour timer stops with the layer, so nothing is polled or changed afterwards.
+			if (m_Timer != null)
+			{
+				m_Timer.Dispose();
+				m_Timer = null;
+			}
 		}
 
 

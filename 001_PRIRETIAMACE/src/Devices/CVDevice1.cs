@@ -120,6 +120,9 @@ namespace PRIRETIA.MACE.Devices
         /// </summary>
         public bool EnableMode( ResolutionLayer.ResModes mode )
         {
+            // An unhandled mode puts the custom-settings switch back to this value.
+            bool bUseCustomSettings = m_sDeviceCV.Formats.UseCustomSettings.Control.T;
+
             //check if we're using custom settings
             //if not, set the appropriate values controls
             //to match the dongle...
@@ -149,8 +152,8 @@ namespace PRIRETIA.MACE.Devices
                 m_sDeviceCV.Formats.FormatSettings.CustomSettings.L = m_sDeviceCV.Formats.FormatSettings.CustomSettings.T;
             }
 
-            // An unknown mode returns false before Put, so the custom flags are not written back;
-            // the switch to custom settings above stays in memory.
+            // An unknown mode returns false before Put, so the custom flags are not written back,
+            // and the switch to custom settings above is undone.
             switch( mode )
             {
                 case ResolutionLayer.ResModes.MODE480P :
@@ -170,6 +173,7 @@ namespace PRIRETIA.MACE.Devices
                     break;
                 default :
                     {
+                        m_sDeviceCV.Formats.UseCustomSettings.Control.T = bUseCustomSettings;
                         return false;
                     }
             }

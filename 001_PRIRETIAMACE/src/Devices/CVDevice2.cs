@@ -116,6 +116,9 @@ namespace PRIRETIA.MACE.Devices
         /// </summary>
         public bool EnableMode(ResolutionLayer.ResModes mode)
         {
+            // An unhandled mode puts the custom-settings switch back to this value.
+            bool bUseCustomSettings = m_sDeviceCV.Formats.UseCustomSettings.Control.T;
+
             //check if we're using custom settings
             //if not, set the appropriate values controls
             //to match the dongle...
@@ -145,8 +148,8 @@ namespace PRIRETIA.MACE.Devices
                 m_sDeviceCV.Formats.FormatSettings.CustomSettings.L = m_sDeviceCV.Formats.FormatSettings.CustomSettings.T;
             }
 
-            // The default case returns false before Put, leaving the custom flags unwritten while
-            // the custom-settings switch above remains in memory.
+            // The default case returns false before Put, leaving the custom flags unwritten and
+            // undoing the custom-settings switch above.
             switch (mode)
             {
                 case ResolutionLayer.ResModes.MODE480P:
@@ -166,6 +169,7 @@ namespace PRIRETIA.MACE.Devices
                     break;
                 default:
                     {
+                        m_sDeviceCV.Formats.UseCustomSettings.Control.T = bUseCustomSettings;
                         return false;
                     }
             }

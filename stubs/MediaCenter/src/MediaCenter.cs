@@ -82,15 +82,15 @@ namespace PRIRETIA.ACE.MediaCenter
 					}
 				}
 			}
-			// The layers would unhook from the Runtime in their finalizers, when the proxies they
-			// call may be finalized already; they are unhooked here instead.
+			// Closing the window unhooks its layers from the Runtime. Their finalizers would unhook
+			// them again, when the proxies they call may be finalized already, so they are kept
+			// from running.
+			client.Dispose();
 			foreach (FieldInfo fi in typeof(MACEWnd).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
 			{
 				BaseLayer layer = fi.GetValue(client) as BaseLayer;
-				MethodInfo disconnect = (null == layer) ? null : layer.GetType().GetMethod("Disconnect");
-				if (null != disconnect)
+				if (null != layer)
 				{
-					disconnect.Invoke(layer, null);
 					GC.SuppressFinalize(layer);
 				}
 			}
