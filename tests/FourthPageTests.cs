@@ -61,10 +61,17 @@ namespace Tests
 			/// cvMapped: the CV display drives the desktop at 1280 x 720 (else the monitor, at 1024 x 768)
 			/// </summary>
 			public Wizard(bool cvMapped, MANNERISM mode, bool video, params int[] selected)
+				: this(CONFIG.Replace("MAPPED", cvMapped ? "4" : "0").Replace(cvMapped ? "CV720" : "CURRENT", "current='true'"), mode, video, selected)
+			{
+			}
+
+			/// <summary>
+			/// config: CONFIG with its mapping and current mode filled in
+			/// </summary>
+			public Wizard(string config, MANNERISM mode, bool video, params int[] selected)
 			{
 				string path = Path.Combine(Path.GetTempPath(), "FourthPage." + Guid.NewGuid().ToString("N") + ".xml");
-				File.WriteAllText(path, CONFIG.Replace("MAPPED", cvMapped ? "4" : "0")
-					.Replace(cvMapped ? "CV720" : "CURRENT", "current='true'").Replace("CV720", "").Replace("CURRENT", ""));
+				File.WriteAllText(path, config.Replace("CV720", "").Replace("CURRENT", ""));
 				m_Runtime = new RuntimeProcess(path);
 				Services.DefaultDomainInitialize(false, "DM_Wizard", ShellType.CCC);
 				Assert.True(DM_Wizard.ConnectToRuntime());
@@ -167,6 +174,18 @@ namespace Tests
 				Assert.Equal("0|1|" + (int)mode, Mapping(w.Adapter(0).displaysManagerInfo.mapping.Control.C));
 				// Extend switches the card's second adapter on; the others leave it off.
 				Assert.Equal(MANNERISM.EXTENDED == mode, w.Adapter(1).displaysManagerInfo.active.Control.C);
+			}
+		}
+
+		[Fact]
+		public void NewFirstDisplayOfAnUnchangedCloneIsApplied()
+		{
+			// The monitor and the CV on the first controller, cloned on the TV; the CV is to be alone there.
+			string config = CONFIG.Replace("first='MAPPED' second=''", "first='0,4' second='1'").Replace("manner='SINGLE'", "manner='CLONE'").Replace("CURRENT", "current='true'");
+			using (Wizard w = new Wizard(config, MANNERISM.CLONE, false, 1, 2))
+			{
+				w.Apply();
+				Assert.Equal("4|1|" + (int)MANNERISM.CLONE, Mapping(w.Adapter(0).displaysManagerInfo.mapping.Control.C));
 			}
 		}
 

@@ -332,14 +332,16 @@ namespace Tests
 				});
 				Assert.Equal("rbExtend rbClone rbLargeDesktop ", modes());
 				Assert.False(Next(w));
-				Check(w, "rbExtend", true);
+				Check(w, "rbLargeDesktop", true);
 				Assert.True(Next(w));
 
-				// The full-screen video view has no large desktop.
+				// The full-screen video view has no large desktop, so the choice is gone.
 				Press(w, "m_backButton");
 				Check(w, "rbVideo", true);
 				Assert.Equal("ThirdPage", Press(w, "m_nextButton"));
 				Assert.Equal("rbExtend rbClone ", modes());
+				Assert.False(Next(w));
+				Check(w, "rbExtend", true);
 				Assert.True(Next(w));
 				Close(w, thread);
 			}

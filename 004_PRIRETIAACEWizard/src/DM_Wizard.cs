@@ -1508,10 +1508,11 @@ namespace PRIRETIA.ACE.Wizard
 
             if (null != sDeviceCV2)
             {
-                // When both CV aspects exist, this replaces the handler created for DeviceCV.
-                // DeviceCV stays subscribed with the earlier delegate.
-                this.myAspectValueChanges = new AspectValueChanges(this, this.cvformatPage);
-                this.notifyAspectValueChanges = new NotifyAspect(this.myAspectValueChanges.NotifyAspectValueChanges);
+                // When both CV aspects exist, the handler created for DeviceCV is shared.
+                if (null == myAspectValueChanges)
+                    this.myAspectValueChanges = new AspectValueChanges(this, this.cvformatPage);
+                if ( null == this.notifyAspectValueChanges)
+                    this.notifyAspectValueChanges = new NotifyAspect(this.myAspectValueChanges.NotifyAspectValueChanges);
                 this.sDeviceCV2.iAspect.AspectValueChanges += this.notifyAspectValueChanges;
             }
 

@@ -29,8 +29,8 @@ namespace PRIRETIA.ACE.Wizard
         {
             try
             {
-                // Guard against re-entry. The flag is cleared only at the end of a build that ran
-                // without throwing.
+                // Guard against re-entry. The flag is cleared at the end of a build, or when it
+                // throws.
                 if (true == bArrangeUI)
                 {
                     return;
@@ -191,8 +191,10 @@ namespace PRIRETIA.ACE.Wizard
                         // For Dual Display Video Mode Views, we need check MAPPING as well, cos we have alternative
                         // second controller setting, but we need check with first selected display first.
                         //
-                        if ((int)tmpDispManInfo.mapping.Control.L.secondController[0] ==
-                            (dm_Wizard.DisplayConnected[secondSelectedDisplay] as DISPLAYINFO).displayIndex)
+                        if (((int)tmpDispManInfo.mapping.Control.L.firstController[0] ==
+                            (dm_Wizard.DisplayConnected[this.firstSelectedDisplay] as DISPLAYINFO).displayIndex) &&
+                            ((int)tmpDispManInfo.mapping.Control.L.secondController[0] ==
+                            (dm_Wizard.DisplayConnected[secondSelectedDisplay] as DISPLAYINFO).displayIndex))
                         {
                             this.bMappingApplyRequired = false;
                         }
@@ -437,7 +439,8 @@ namespace PRIRETIA.ACE.Wizard
             catch (Exception e)
             {
                 // Any failure is only reported. The page keeps whatever part of the layout was
-                // already applied.
+                // already applied, and the next call builds it again.
+                bArrangeUI = false;
                 Services.Exception(e);
             }
         }

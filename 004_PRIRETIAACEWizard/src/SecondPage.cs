@@ -184,8 +184,8 @@ namespace PRIRETIA.ACE.Wizard
 								Image.Name = "pbLCD";
 								Image.Image = 
 									(dm_Wizard.bIntegratedLCD) ?
-									ilDevice.Images[0] :
-									ilDevice.Images[1];
+									ilDevice.Images[1] :
+									ilDevice.Images[0];
 							}
 							else if (DISPLAYTYPE.DFP == DisplayConnectedInUse.displayShowType)
 							{
@@ -265,6 +265,7 @@ namespace PRIRETIA.ACE.Wizard
 			}
 			catch (Exception e)
 			{
+				bArrangeUI = false;
 				Services.Exception(e);
 			}
 		}

@@ -507,18 +507,19 @@ namespace PRIRETIA.ACE.Wizard
             // Make the appropriate selection based on last time the wizard ran
             switch (this.dm_Wizard.DisplayModeSelected)
             {
-                case MANNERISM.EXTENDED:
+                case MANNERISM.EXTENDED when bDisplay:
                     this.rbExtend.Checked = true;
                     break;
-                case MANNERISM.CLONE:
+                case MANNERISM.CLONE when bClone:
                     this.rbClone.Checked = true;
                     break;
-                case MANNERISM.STRETCHED:
+                case MANNERISM.STRETCHED when bStretched && !bVideo:
                     this.rbLargeDesktop.Checked = true;
                     break;
                 default:
-                    // Any value other than the three handled modes is treated as no choice, so the
-                    // Next button below stays off until the user picks a mode.
+                    // Any value other than the three handled modes, or one whose button can't be
+                    // picked here, is treated as no choice, so the Next button below stays off
+                    // until the user picks a mode.
                     this.dm_Wizard.DisplayModeSelected = MANNERISM.UNKNOWN;
                     break;
             }
