@@ -289,7 +289,11 @@ namespace PRIRETIA.ACE.Skin
             try
             {
                 // A new dialog is built on every call and kept, since ApplySkin() and RemoveSkin()
-                // read it afterwards.
+                // read it afterwards; the one before it is released.
+                if (skinSelectForm != null)
+                {
+                    skinSelectForm.Dispose();
+                }
                 skinSelectForm = new SkinSelectForm(mainForm, this);
 				skinSelectForm.SelectedSkinName = currentSkinName;
 

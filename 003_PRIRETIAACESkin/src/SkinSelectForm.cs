@@ -118,6 +118,12 @@ namespace PRIRETIA.ACE.Skin
 		{
             try
             {
+                // With nothing selected, OK does nothing: the user picks a skin or cancels.
+                if (0 > lbSkinSel.SelectedIndex)
+                {
+                    return;
+                }
+
                 // The list holds bare folder names, so "MacOs" becomes "MacOs\MacOs.uis", the form
                 // SkinFactory compares against.
                 selectedSkinName = GetSelection() + @"\" + GetSelection() + ".uis";
@@ -371,6 +377,7 @@ namespace PRIRETIA.ACE.Skin
 				    
 				    	// Paint the Box
 				    	gra.DrawImage(systemSkin,0,0,this.previewSkinBox.Width,this.previewSkinBox.Height);
+				    	systemSkin.Dispose();
 				}
 				else 
                 {
@@ -383,6 +390,7 @@ namespace PRIRETIA.ACE.Skin
                         skinFactory.skinner.axWbocx.PreviewSkinToDC(previewSkinName, (int)hdc, this.previewSkinBox.Width, this.previewSkinBox.Height);
                     }
                 }
+				gra.Dispose();
 
 			}
 			catch(Exception ex)
