@@ -175,7 +175,7 @@ namespace PRIRETIA.ACE.Wizard
                 }
 
                 // A mapping apply is skipped only when the arrangement is unchanged and the
-                // relevant controller already drives the selected display.
+                // controllers in use already drive the selected displays.
                 if (currMode == dm_Wizard.DisplayModeSelected)
                 {
                     if (MANNERISM.SINGLE == currMode)
