@@ -3,17 +3,16 @@ namespace Tests
 	using System;
 	using System.Diagnostics;
 	using System.IO;
-	using System.Reflection;
 	using System.Threading;
 	using Microsoft.Win32;
 	using PRIRETIA.ACE.LOG.Foundation;
-	using PRIRETIA.MACE;
+	using PRIRETIA.ACE.MediaCenter;
 	using Xunit;
 
 	/// <summary>
 	/// MACE against the Runtime stand-in: MACE.exe itself, or its MACEWnd driven by the Media Center
 	/// stand-in (each in its own process, as MACE's colour timer must not outlive its Runtime; a
-	/// MACEWnd built here is closed before its Runtime ends).
+	/// window built here is closed before its Runtime ends).
 	/// </summary>
 	[Collection("Runtime")]
 	public class MaceTests
@@ -175,13 +174,7 @@ namespace Tests
 			{
 				Services.DefaultDomainInitialize(false, "MACE", ShellType.GraphicUser);
 				bool bRuntime = false;
-				MACEWnd wnd = new MACEWnd(ref bRuntime);
-				wnd.Dispose();
-				// Their finalizers would unhook once more, when this Runtime is gone.
-				foreach (FieldInfo fi in typeof(MACEWnd).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
-				{
-					if (fi.GetValue(wnd) is BaseLayer) { GC.SuppressFinalize(fi.GetValue(wnd)); }
-				}
+				new MediaCenterClient(ref bRuntime).Release();
 				Process ehshell = Process.Start(shell, "60");
 				Thread.Sleep(1500);
 				ehshell.Kill();

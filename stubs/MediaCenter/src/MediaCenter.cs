@@ -51,6 +51,24 @@ namespace PRIRETIA.ACE.MediaCenter
 			return m.Result.ToInt64();
 		}
 
+		/// <summary>
+		/// closes the window, which unhooks its layers from the Runtime; their finalizers would
+		/// unhook them again, when the proxies they call may be finalized already, so they are kept
+		/// from running
+		/// </summary>
+		public void Release()
+		{
+			Dispose();
+			foreach (FieldInfo fi in typeof(MACEWnd).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+			{
+				BaseLayer layer = fi.GetValue(this) as BaseLayer;
+				if (null != layer)
+				{
+					GC.SuppressFinalize(layer);
+				}
+			}
+		}
+
 		[STAThread]
 		static int Main(string[] args)
 		{
@@ -82,18 +100,7 @@ namespace PRIRETIA.ACE.MediaCenter
 					}
 				}
 			}
-			// Closing the window unhooks its layers from the Runtime. Their finalizers would unhook
-			// them again, when the proxies they call may be finalized already, so they are kept
-			// from running.
-			client.Dispose();
-			foreach (FieldInfo fi in typeof(MACEWnd).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
-			{
-				BaseLayer layer = fi.GetValue(client) as BaseLayer;
-				if (null != layer)
-				{
-					GC.SuppressFinalize(layer);
-				}
-			}
+			client.Release();
 			Services.Destroy();
 			return 0;
 		}
