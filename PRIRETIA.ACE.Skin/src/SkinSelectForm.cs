@@ -353,7 +353,7 @@ namespace PRIRETIA.ACE.Skin
 		/// <param name="e">The event args.</param>
 		private void previewSkinBox_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			IntPtr hdc = new IntPtr(0);
+			IntPtr hdc = IntPtr.Zero;
 			try
 			{
 				// The Graphics is locked while its DC is held; the finally block releases it.
