@@ -209,33 +209,33 @@ namespace PRIRETIA.ACE.Wizard
 			if( null != this.sDeviceCV2 )
 			{
 				// If no button is checked, 1080i is written.
-				JapaneseFormats JapaneseFormatsCasted = JapaneseFormats.NTSC_1080i_59_94;
+				JapaneseFormats newFormat = JapaneseFormats.NTSC_1080i_59_94;
 
 				if ( rbD1Custom.Checked )
 				{
-					JapaneseFormatsCasted = JapaneseFormats.NTSC_1080i_59_94;
+					newFormat = JapaneseFormats.NTSC_1080i_59_94;
 				}
 				else
 					if ( rbD2Custom.Checked )
 				{
-					JapaneseFormatsCasted = JapaneseFormats.NTSC_1080P_59_9413 ;
+					newFormat = JapaneseFormats.NTSC_1080P_59_9413 ;
 				}
 					else
 					if ( rbD3Custom.Checked )
 				{
-					JapaneseFormatsCasted = JapaneseFormats.NTSC_720P_59_94 ;
+					newFormat = JapaneseFormats.NTSC_720P_59_94 ;
 				}
 					else if(rbD4Custom.Checked)
 				{
-					JapaneseFormatsCasted = JapaneseFormats.NTSC_480P_59_94 ;
+					newFormat = JapaneseFormats.NTSC_480P_59_94 ;
 				}
 					else
 					if ( rbD5Custom.Checked )
 				{
-					JapaneseFormatsCasted = JapaneseFormats.NTSC_576i_50 ;
+					newFormat = JapaneseFormats.NTSC_576i_50 ;
 				}
 
-				this.sDeviceCV2.JapaneseFormatSettings.CustomSettings.T = JapaneseFormatsCasted ;
+				this.sDeviceCV2.JapaneseFormatSettings.CustomSettings.T = newFormat ;
 				// Every change is written to the device at once, with no separate apply step.
 				this.sDeviceCV2.iAspect.Put(sDeviceCV2) ;
 			}
