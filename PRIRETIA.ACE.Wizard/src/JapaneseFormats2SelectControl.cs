@@ -188,18 +188,18 @@ namespace PRIRETIA.ACE.Wizard
             {
 
                 // If no custom button is checked, PC_98NX is written.
-                JapaneseFormats jf = JapaneseFormats.PC_98NX;
+                JapaneseFormats selection = JapaneseFormats.PC_98NX;
                 if (rbD1Custom.Checked)
-                    jf = JapaneseFormats.PC_98NX;
+                    selection = JapaneseFormats.PC_98NX;
                 else if (rbD2Custom.Checked)
-                    jf = JapaneseFormats.PC_98;
+                    selection = JapaneseFormats.PC_98;
                 else if (rbD3Custom.Checked)
-                    jf = JapaneseFormats.V_98;
+                    selection = JapaneseFormats.V_98;
                 else if (rbD4Custom.Checked)
-                    jf = JapaneseFormats.V_AT;
+                    selection = JapaneseFormats.V_AT;
                 else if (rbD5Custom.Checked)
-                    jf = JapaneseFormats.V_GS;
-                sDeviceCV2.JapaneseFormatSettings.CustomSettings.T = jf;
+                    selection = JapaneseFormats.V_GS;
+                sDeviceCV2.JapaneseFormatSettings.CustomSettings.T = selection;
                 // Put sends the whole object, so each change is saved at once rather than on
                 // leaving the page.
                 sDeviceCV2.iAspect.Put(sDeviceCV2);
