@@ -189,11 +189,11 @@ namespace PRIRETIA.ACE.Wizard
             if (this.sDeviceCV2 != null)
             {
                 // Only the one flag is changed. All other flags keep the values last read from T.
-                PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared.FormatsInfo tmp = this.sDeviceCV2.FormatSettings.CustomSettings.T;
-                tmp.F_480i30 = chb480iCustom.Checked;
+                PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared.FormatsInfo settings = this.sDeviceCV2.FormatSettings.CustomSettings.T;
+                settings.F_480i30 = chb480iCustom.Checked;
                 // L gets the edited set, and then T is set from L, so both hold the same flags
                 // before Put saves the device to the driver settings.
-                this.sDeviceCV2.FormatSettings.CustomSettings.L = tmp;
+                this.sDeviceCV2.FormatSettings.CustomSettings.L = settings;
                 this.sDeviceCV2.FormatSettings.CustomSettings.T = this.sDeviceCV2.FormatSettings.CustomSettings.L;
                 this.sDeviceCV2.iAspect.Put(this.sDeviceCV2);
             }
@@ -202,9 +202,9 @@ namespace PRIRETIA.ACE.Wizard
         {
             if (this.sDeviceCV2 != null)
             {
-                PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared.FormatsInfo tmp = this.sDeviceCV2.FormatSettings.CustomSettings.T;
-                tmp.F_480p60 = chb480pCustom.Checked;
-                this.sDeviceCV2.FormatSettings.CustomSettings.L = tmp;
+                PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared.FormatsInfo settings = this.sDeviceCV2.FormatSettings.CustomSettings.T;
+                settings.F_480p60 = chb480pCustom.Checked;
+                this.sDeviceCV2.FormatSettings.CustomSettings.L = settings;
                 this.sDeviceCV2.FormatSettings.CustomSettings.T = this.sDeviceCV2.FormatSettings.CustomSettings.L;
                 this.sDeviceCV2.iAspect.Put(this.sDeviceCV2);
             }
@@ -213,9 +213,9 @@ namespace PRIRETIA.ACE.Wizard
         {
             if (this.sDeviceCV2 != null)
             {
-                PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared.FormatsInfo tmp = this.sDeviceCV2.FormatSettings.CustomSettings.T;
-                tmp.F_540p60 = chb540pCustom.Checked;
-                this.sDeviceCV2.FormatSettings.CustomSettings.L = tmp;
+                PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared.FormatsInfo settings = this.sDeviceCV2.FormatSettings.CustomSettings.T;
+                settings.F_540p60 = chb540pCustom.Checked;
+                this.sDeviceCV2.FormatSettings.CustomSettings.L = settings;
                 this.sDeviceCV2.FormatSettings.CustomSettings.T = this.sDeviceCV2.FormatSettings.CustomSettings.L;
                 this.sDeviceCV2.iAspect.Put(this.sDeviceCV2);
             }
@@ -224,9 +224,9 @@ namespace PRIRETIA.ACE.Wizard
         {
             if (this.sDeviceCV2 != null)
             {
-                PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared.FormatsInfo tmp = this.sDeviceCV2.FormatSettings.CustomSettings.T;
-                tmp.F_720p60 = chb720pCustom.Checked;
-                this.sDeviceCV2.FormatSettings.CustomSettings.L = tmp;
+                PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared.FormatsInfo settings = this.sDeviceCV2.FormatSettings.CustomSettings.T;
+                settings.F_720p60 = chb720pCustom.Checked;
+                this.sDeviceCV2.FormatSettings.CustomSettings.L = settings;
                 this.sDeviceCV2.FormatSettings.CustomSettings.T = this.sDeviceCV2.FormatSettings.CustomSettings.L;
                 this.sDeviceCV2.iAspect.Put(this.sDeviceCV2);
             }
@@ -235,9 +235,9 @@ namespace PRIRETIA.ACE.Wizard
         {
             if (this.sDeviceCV2 != null)
             {
-                PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared.FormatsInfo tmp = this.sDeviceCV2.FormatSettings.CustomSettings.T;
-                tmp.F_1080i30 = chb1080iCustom.Checked;
-                this.sDeviceCV2.FormatSettings.CustomSettings.L = tmp;
+                PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared.FormatsInfo settings = this.sDeviceCV2.FormatSettings.CustomSettings.T;
+                settings.F_1080i30 = chb1080iCustom.Checked;
+                this.sDeviceCV2.FormatSettings.CustomSettings.L = settings;
                 this.sDeviceCV2.FormatSettings.CustomSettings.T = this.sDeviceCV2.FormatSettings.CustomSettings.L;
                 this.sDeviceCV2.iAspect.Put(this.sDeviceCV2);
             }
@@ -246,9 +246,9 @@ namespace PRIRETIA.ACE.Wizard
         {
             if (this.sDeviceCV2 != null)
             {
-                PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared.FormatsInfo tmp = this.sDeviceCV2.FormatSettings.CustomSettings.T;
-                tmp.F_16by9 = chb16by9Custom.Checked;
-                this.sDeviceCV2.FormatSettings.CustomSettings.L = tmp;
+                PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared.FormatsInfo settings = this.sDeviceCV2.FormatSettings.CustomSettings.T;
+                settings.F_16by9 = chb16by9Custom.Checked;
+                this.sDeviceCV2.FormatSettings.CustomSettings.L = settings;
                 this.sDeviceCV2.FormatSettings.CustomSettings.T = this.sDeviceCV2.FormatSettings.CustomSettings.L;
                 this.sDeviceCV2.iAspect.Put(this.sDeviceCV2);
             }
