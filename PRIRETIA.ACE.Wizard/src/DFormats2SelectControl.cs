@@ -143,7 +143,6 @@ namespace PRIRETIA.ACE.Wizard
                 this.chb16by9Custom.CheckedChanged += new System.EventHandler(this.chb16by9Custom_CheckedChanged);
 
                 this.eventsSetup = true;
-                this.eventsSetup = true;
             }
         }
 
