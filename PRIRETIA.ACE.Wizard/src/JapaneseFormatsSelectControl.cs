@@ -46,7 +46,7 @@ namespace PRIRETIA.ACE.Wizard
         private bool eventsSetup = false;
 
         private EventHandler rbD1CheckedHandler;
-        private PRIRETIA.ACE.CLI.Aspect.DeviceCV.Graphics.Shared.SDeviceCV sDeviceCV;
+        private SDeviceCV sDeviceCV;
         private EventHandler rbD2CheckedHandler;
         private EventHandler rbD3CheckedHandler;
         private EventHandler rbD4CheckedHandler;
