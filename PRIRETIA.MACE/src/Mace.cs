@@ -122,25 +122,25 @@ namespace PRIRETIA.MACE
 			int iDispFromCast = -1;
 
 			// find the apropriate display to switch!!!
-			if ((iDispBit & 0x00000002) == 0x00000002)
+			if ((iDispBit & CRT) == CRT)
 			{
-				iDispFromCast = 0;	// CRT
+				iDispFromCast = DISPLAYTYPE.CRT;
 			}
-			else if ((iDispBit & 0x00000004) == 0x00000004)
+			else if ((iDispBit & TV) == TV)
 			{
-				iDispFromCast = 1;	// TV
+				iDispFromCast = DISPLAYTYPE.TV;
 			}
-			else if ((iDispBit & 0x00000008) == 0x00000008)
+			else if ((iDispBit & CV) == CV)
 			{
-				iDispFromCast = 4;	// CV
+				iDispFromCast = DISPLAYTYPE.CV;
 			}
-			else if ((iDispBit & 0x00000010) == 0x00000010)
+			else if ((iDispBit & DFP) == DFP)
 			{
-				iDispFromCast = 3;	// DFP
+				iDispFromCast = DISPLAYTYPE.DFP;
 			}
-			else if ((iDispBit & 0x00000020) == 0x00000020)
+			else if ((iDispBit & LCD) == LCD)
 			{
-				iDispFromCast = 2;	// LCD
+				iDispFromCast = DISPLAYTYPE.LCD;
 			}
 
 			// now check the targetDisplay index!
@@ -235,28 +235,28 @@ namespace PRIRETIA.MACE
 					{
 						int iShowType = (int) di.displayShowType;
 
-						if (iShowType == -1)
+						if (iShowType == DISPLAYTYPE.Generic)
 						{
 							// Show type -1 is reported as bit 0x01, which has no named constant.
 							iRetVal |= 0x00000001;
 						}
-						else if (iShowType == 0)
+						else if (iShowType == DISPLAYTYPE.CRT)
 						{
 							iRetVal |= CRT;
 						}
-						else if (iShowType == 1)
+						else if (iShowType == DISPLAYTYPE.TV)
 						{
 							iRetVal |= TV;
 						}
-						else if (iShowType == 4)
+						else if (iShowType == DISPLAYTYPE.CV)
 						{
 							iRetVal |= CV;
 						}
-						else if (iShowType == 3)
+						else if (iShowType == DISPLAYTYPE.DFP)
 						{
 							iRetVal |= DFP;
 						}
-						else if (iShowType == 2)
+						else if (iShowType == DISPLAYTYPE.LCD)
 						{
 							iRetVal |= LCD;
 						}
@@ -292,22 +292,22 @@ namespace PRIRETIA.MACE
 
 					switch (iShowType)
 					{
-					case -1:
+					case DISPLAYTYPE.Generic:
 						iRetVal |= 0x00000001;
 						break;
-					case 0:
+					case DISPLAYTYPE.CRT:
 						iRetVal |= CRT;
 						break;
-					case 1:
+					case DISPLAYTYPE.TV:
 						iRetVal |= TV;
 						break;
-					case 4:
+					case DISPLAYTYPE.CV:
 						iRetVal |= CV;
 						break;
-					case 3:
+					case DISPLAYTYPE.DFP:
 						iRetVal |= DFP;
 						break;
-					case 2:
+					case DISPLAYTYPE.LCD:
 						iRetVal |= LCD;
 						break;
 					}
@@ -344,22 +344,22 @@ namespace PRIRETIA.MACE
 
 						switch (iShowType)
 						{
-						case -1:
+						case DISPLAYTYPE.Generic:
 							iRetVal |= 0x00000001;
 							break;
-						case 0:
+						case DISPLAYTYPE.CRT:
 							iRetVal |= CRT;
 							break;
-						case 1:
+						case DISPLAYTYPE.TV:
 							iRetVal |= TV;
 							break;
-						case 4:
+						case DISPLAYTYPE.CV:
 							iRetVal |= CV;
 							break;
-						case 3:
+						case DISPLAYTYPE.DFP:
 							iRetVal |= DFP;
 							break;
-						case 2:
+						case DISPLAYTYPE.LCD:
 							iRetVal |= LCD;
 							break;
 						}
