@@ -30,7 +30,7 @@ namespace PRIRETIA.MACE
 		private SGraphicsAdapter	m_GraphicAdapt;
 		private bool				m_bIsDirty;
 		private ContList			m_ActiveController;
-		private PRIRETIA.ACE.CLI.Foundation.NotifyCaste	notifyCasteValueUpdated;
+		private NotifyCaste	notifyCasteValueUpdated;
 
 		/// <summary>
 		/// Constructor
@@ -39,7 +39,7 @@ namespace PRIRETIA.MACE
 		{
 			if (bRuntime)
 			{
-				notifyCasteValueUpdated = new PRIRETIA.ACE.CLI.Foundation.NotifyCaste(new PRIRETIA.ACE.CLI.Foundation.CasteValueUpdated(this).NotifyCasteValueUpdated); 
+				notifyCasteValueUpdated = new NotifyCaste(new CasteValueUpdated(this).NotifyCasteValueUpdated); 
 				// The handler is kept in a field so that Disconnect can remove this same delegate
 				// instance from the event.
 				m_SGraphicCaste.iCaste.CasteValueUpdated += notifyCasteValueUpdated;
@@ -67,17 +67,17 @@ namespace PRIRETIA.MACE
 		protected void Refresh()
 		{
 			// get adapter for primary
-			PRIRETIA.ACE.CLI.Caste.Graphics.Shared.IGraphicsCaste iCaste = m_SGraphicCaste.iCaste as PRIRETIA.ACE.CLI.Caste.Graphics.Shared.IGraphicsCaste;
+			IGraphicsCaste iCaste = m_SGraphicCaste.iCaste as IGraphicsCaste;
 			// The adapter is always the one for the primary display. Any other adapter is never
 			// read or changed here.
-			m_GraphicAdapt = iCaste.GetSAdapter(iCaste.GetPrimary()) as PRIRETIA.ACE.CLI.Caste.Graphics.Shared.SGraphicsAdapter;
+			m_GraphicAdapt = iCaste.GetSAdapter(iCaste.GetPrimary()) as SGraphicsAdapter;
 
 			// query the mapping info
-			if (((SPropertySetting_MAPPINGINFO) m_GraphicAdapt.displaysManagerInfo.mapping.Control).C.firstController.Count > 0)
+			if (m_GraphicAdapt.displaysManagerInfo.mapping.Control.C.firstController.Count > 0)
 			{
 				m_ActiveController = ContList.FIRST;
 			}
-			else if (((SPropertySetting_MAPPINGINFO) m_GraphicAdapt.displaysManagerInfo.mapping.Control).C.secondController.Count > 0)
+			else if (m_GraphicAdapt.displaysManagerInfo.mapping.Control.C.secondController.Count > 0)
 			{
 				m_ActiveController = ContList.SECOND;
 			}
@@ -156,7 +156,7 @@ namespace PRIRETIA.MACE
 			for (int i = 0; i < alTemp.Count; ++i)
 			{
 				DISPLAYINFO di = alTemp[i] as DISPLAYINFO;
-				int iShowType = (int) di.displayShowType;
+				int iShowType = di.displayShowType;
 
 				// only if the display is active and disconnected (target display)
 				if ((di.displayStatus) && (-1 == di.adapterIndex) && (iShowType == iDispFromCast))
@@ -170,24 +170,24 @@ namespace PRIRETIA.MACE
 					}
 
 					// set the new mapping in the LOG
-					((SPropertySetting_MAPPINGINFO) m_GraphicAdapt.displaysManagerInfo.mapping.Control).L = ((SPropertySetting_MAPPINGINFO) m_GraphicAdapt.displaysManagerInfo.mapping.Control).T;
+					m_GraphicAdapt.displaysManagerInfo.mapping.Control.L = m_GraphicAdapt.displaysManagerInfo.mapping.Control.T;
 
 					// we don't use the new ways to switch to a single display with ChangeMapToActiveList() because this does NOT allow a routing
 					// of a display to 1 controller as done in the controlpanel (CRT/DFP select in "expert panel")
 
 					if (ContList.FIRST == m_ActiveController)	// if the display is attached to the first controller
 					{
-						((SPropertySetting_MAPPINGINFO) m_GraphicAdapt.displaysManagerInfo.mapping.Control).L.firstController.Clear();
-						((SPropertySetting_MAPPINGINFO) m_GraphicAdapt.displaysManagerInfo.mapping.Control).L.firstController.Add((int) di.displayIndex);
+						m_GraphicAdapt.displaysManagerInfo.mapping.Control.L.firstController.Clear();
+						m_GraphicAdapt.displaysManagerInfo.mapping.Control.L.firstController.Add(di.displayIndex);
 					}
 					else if (ContList.SECOND == m_ActiveController)	// if the display is attached to the second controller
 					{
-						((SPropertySetting_MAPPINGINFO) m_GraphicAdapt.displaysManagerInfo.mapping.Control).L.secondController.Clear();
-						((SPropertySetting_MAPPINGINFO) m_GraphicAdapt.displaysManagerInfo.mapping.Control).L.secondController.Add((int) di.displayIndex);
+						m_GraphicAdapt.displaysManagerInfo.mapping.Control.L.secondController.Clear();
+						m_GraphicAdapt.displaysManagerInfo.mapping.Control.L.secondController.Add(di.displayIndex);
 					}
 
 					// set the new mapping in the Theoretic
-					((SPropertySetting_MAPPINGINFO) m_GraphicAdapt.displaysManagerInfo.mapping.Control).T = ((SPropertySetting_MAPPINGINFO) m_GraphicAdapt.displaysManagerInfo.mapping.Control).L;
+					m_GraphicAdapt.displaysManagerInfo.mapping.Control.T = m_GraphicAdapt.displaysManagerInfo.mapping.Control.L;
 					m_GraphicAdapt.iAdapter.Put(m_GraphicAdapt);
 
 					// Only the controller found active in Refresh is rewritten. The other
@@ -215,8 +215,8 @@ namespace PRIRETIA.MACE
 			// traverse all displays now
 			DisplaysManagerInfo info		= m_GraphicAdapt.displaysManagerInfo;
 			ArrayList			alTemp		= info.availableDisplays;
-			ArrayList			alActive	= (ContList.FIRST == m_ActiveController) ? ((SPropertySetting_MAPPINGINFO) m_GraphicAdapt.displaysManagerInfo.mapping.Control).C.firstController :
-																				   ((SPropertySetting_MAPPINGINFO) m_GraphicAdapt.displaysManagerInfo.mapping.Control).C.secondController;
+			ArrayList			alActive	= (ContList.FIRST == m_ActiveController) ? m_GraphicAdapt.displaysManagerInfo.mapping.Control.C.firstController :
+																				   m_GraphicAdapt.displaysManagerInfo.mapping.Control.C.secondController;
 			// If the active controller's list is empty, the result is 0.
 			int iCount = alActive.Count;
 
@@ -233,7 +233,7 @@ namespace PRIRETIA.MACE
 					// only if the display is active and connected (active display)
 					if (di.displayIndex == iDispIndexCont)
 					{
-						int iShowType = (int) di.displayShowType;
+						int iShowType = di.displayShowType;
 
 						if (iShowType == DISPLAYTYPE.Generic)
 						{
@@ -288,7 +288,7 @@ namespace PRIRETIA.MACE
 				if ((di.displayStatus) && (-1 == di.adapterIndex) ||
 					(di.controllerIndex == 0 || di.controllerIndex == 1))
 				{
-					int iShowType = (int) di.displayShowType;
+					int iShowType = di.displayShowType;
 
 					switch (iShowType)
 					{
@@ -340,7 +340,7 @@ namespace PRIRETIA.MACE
 				{
 					if (!isSwapOrAddAllowed(di.displayIndex))
 					{
-						int iShowType = (int) di.displayShowType;
+						int iShowType = di.displayShowType;
 
 						switch (iShowType)
 						{
@@ -450,7 +450,7 @@ namespace PRIRETIA.MACE
 			// The dirty flag is cleared on every notification. The adapter and mapping are
 			// reloaded only when the new caste is newer than the one held.
 			m_bIsDirty = false;
-			if (((SCCAAFP) newSCaste).isNewerThan(m_SGraphicCaste)) 
+			if (newSCaste.isNewerThan(m_SGraphicCaste)) 
 			{
 				m_SGraphicCaste = newSCaste as SGraphicsCaste;
 				Refresh();

@@ -119,7 +119,7 @@ namespace PRIRETIA.MACE
 
 			// the types of the active controller's displays, then the mapped display of each type
 			int iActive = m_Display.getDispStatus();
-			MAPPINGINFO mapping = ((SPropertySetting_MAPPINGINFO) adapter.displaysManagerInfo.mapping.Control).C;
+			MAPPINGINFO mapping = adapter.displaysManagerInfo.mapping.Control.C;
 
 			foreach (DISPLAYINFO di in adapter.displaysManagerInfo.availableDisplays)
 			{
@@ -165,7 +165,7 @@ namespace PRIRETIA.MACE
 		/// </summary>
 		public void NotifyeeCasteValueUpdated(SCaste newSCaste)
 		{
-			if (((SCCAAFP) newSCaste).isNewerThan(m_SGraphicCaste))
+			if (newSCaste.isNewerThan(m_SGraphicCaste))
 			{
 				m_SGraphicCaste = newSCaste as SGraphicsCaste;
 				Refresh();
