@@ -129,7 +129,7 @@ namespace PRIRETIA.MACE
 
 			m_bEHShellActive = false;
 
-			notifyCasteValueChanges = new NotifyCaste((new CasteValueChanges(this as IObserveCasteValueChanges)).NotifyCasteValueChanges);
+			notifyCasteValueChanges = new NotifyCaste((new CasteValueChanges(this)).NotifyCasteValueChanges);
 			m_SGraphicCaste.iCaste.CasteValueChanges += notifyCasteValueChanges;
 
 			// Refresh must run before the timer starts, because the first tick already reads and
