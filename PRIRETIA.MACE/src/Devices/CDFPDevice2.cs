@@ -202,28 +202,28 @@ namespace PRIRETIA.MACE.Devices
                     {
                         // 480p is a fixed 640x480 at 60 Hz, matching the test in getAvailFormats,
                         // rather than a value taken from the custom formats.
-                        tempRes = new ResolutionLayer.Resolution((int)640, (int)480, (int)60);
+                        tempRes = new ResolutionLayer.Resolution(640, 480, 60);
                         break;
                     }
                 case ResolutionLayer.ResModes.MODE720P:
                     {
-                        tempRes = new ResolutionLayer.Resolution((int)m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_WIDTH_720p,
-                            (int)m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_HEIGHT_720p,
-                            (int)m_sDeviceDFP.CustomFormats.VALID_REFRESH_RATE_720p);
+                        tempRes = new ResolutionLayer.Resolution(m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_WIDTH_720p,
+                            m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_HEIGHT_720p,
+                            m_sDeviceDFP.CustomFormats.VALID_REFRESH_RATE_720p);
                         break;
                     }
                 case ResolutionLayer.ResModes.MODE1080I:
                     {
-                        tempRes = new ResolutionLayer.Resolution((int)m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_WIDTH_1080i,
-                            (int)m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_HEIGHT_1080i,
-                            (int)m_sDeviceDFP.CustomFormats.VALID_REFRESH_RATE_1080i);
+                        tempRes = new ResolutionLayer.Resolution(m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_WIDTH_1080i,
+                            m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_HEIGHT_1080i,
+                            m_sDeviceDFP.CustomFormats.VALID_REFRESH_RATE_1080i);
                         break;
                     }
                 case ResolutionLayer.ResModes.MODE1080P:
                     {
-                        tempRes = new ResolutionLayer.Resolution((int)m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_WIDTH_1080p,
-                            (int)m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_HEIGHT_1080p,
-                            (int)m_sDeviceDFP.CustomFormats.VALID_REFRESH_RATE_1080p);
+                        tempRes = new ResolutionLayer.Resolution(m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_WIDTH_1080p,
+                            m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_HEIGHT_1080p,
+                            m_sDeviceDFP.CustomFormats.VALID_REFRESH_RATE_1080p);
                         break;
                     }
             }
@@ -352,21 +352,21 @@ namespace PRIRETIA.MACE.Devices
                 // the editable mode untouched.
                 if (mode == ResolutionLayer.ResModes.MODE1080I)
                 {
-                    SGAdapt.displaysManagerInfo.mode.Control.Editable.xRes = (int)m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_WIDTH_1080i;
-                    SGAdapt.displaysManagerInfo.mode.Control.Editable.yRes = (int)m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_HEIGHT_1080i;
-                    SGAdapt.displaysManagerInfo.mode.Control.Editable.refreshRate = (int)m_sDeviceDFP.CustomFormats.VALID_REFRESH_RATE_1080i;
+                    SGAdapt.displaysManagerInfo.mode.Control.Editable.xRes = m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_WIDTH_1080i;
+                    SGAdapt.displaysManagerInfo.mode.Control.Editable.yRes = m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_HEIGHT_1080i;
+                    SGAdapt.displaysManagerInfo.mode.Control.Editable.refreshRate = m_sDeviceDFP.CustomFormats.VALID_REFRESH_RATE_1080i;
                 }
                 else if (mode == ResolutionLayer.ResModes.MODE1080P)
                 {
-                    SGAdapt.displaysManagerInfo.mode.Control.Editable.xRes = (int)m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_WIDTH_1080p;
-                    SGAdapt.displaysManagerInfo.mode.Control.Editable.yRes = (int)m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_HEIGHT_1080p;
-                    SGAdapt.displaysManagerInfo.mode.Control.Editable.refreshRate = (int)m_sDeviceDFP.CustomFormats.VALID_REFRESH_RATE_1080p;
+                    SGAdapt.displaysManagerInfo.mode.Control.Editable.xRes = m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_WIDTH_1080p;
+                    SGAdapt.displaysManagerInfo.mode.Control.Editable.yRes = m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_HEIGHT_1080p;
+                    SGAdapt.displaysManagerInfo.mode.Control.Editable.refreshRate = m_sDeviceDFP.CustomFormats.VALID_REFRESH_RATE_1080p;
                 }
                 else if (mode == ResolutionLayer.ResModes.MODE720P)
                 {
-                    SGAdapt.displaysManagerInfo.mode.Control.Editable.xRes = (int)m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_WIDTH_720p;
-                    SGAdapt.displaysManagerInfo.mode.Control.Editable.yRes = (int)m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_HEIGHT_720p;
-                    SGAdapt.displaysManagerInfo.mode.Control.Editable.refreshRate = (int)m_sDeviceDFP.CustomFormats.VALID_REFRESH_RATE_720p;
+                    SGAdapt.displaysManagerInfo.mode.Control.Editable.xRes = m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_WIDTH_720p;
+                    SGAdapt.displaysManagerInfo.mode.Control.Editable.yRes = m_sDeviceDFP.CustomFormats.VALID_BASE_MODE_HEIGHT_720p;
+                    SGAdapt.displaysManagerInfo.mode.Control.Editable.refreshRate = m_sDeviceDFP.CustomFormats.VALID_REFRESH_RATE_720p;
                 }
             }
             // Only the editable mode is changed here; nothing is applied or sent to the driver in
