@@ -32,9 +32,9 @@ namespace PRIRETIA.MACE.Devices
         /// </summary>
         public bool getAvailFormats(ref bool b480p, ref bool b720p, ref bool b1080i, ref bool b1080p, SGraphicsAdapter SGAdapt)
         {
-            ArrayList sl = SGAdapt.displaysManagerInfo.modeList;
+            ArrayList modeList = SGAdapt.displaysManagerInfo.modeList;
 
-            foreach (MODEINFO m in sl)
+            foreach (MODEINFO m in modeList)
             {
                 if ((m.yRes == 480) && (m.xRes == 640) && (m.refreshRate == 60))
                 {
