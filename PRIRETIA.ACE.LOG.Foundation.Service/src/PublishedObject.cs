@@ -7,32 +7,32 @@ using PRIRETIA.ACE.LOG.Foundation.Shared;
 namespace PRIRETIA.ACE.LOG.Foundation.Service
 {
 	/// <summary>
-	/// An item equals itself and its o; hashing and text come from o, so o must be set before the object is compared,
+	/// An item equals itself and its obj; hashing and text come from obj, so obj must be set before the object is compared,
 	/// hashed or printed.
 	/// </summary>
 	[Serializable]
 	internal sealed class PublishedObject
 	{
-		public string n;
-		public string s;
-		public string t;
-		public MarshalByRefObject o;
+		public string objName;
+		public string serviceName;
+		public string publishType;
+		public MarshalByRefObject obj;
 
 		#region System.Object overrides
 
 		public sealed override string ToString()
 		{
-			return o.ToString();
+			return obj.ToString();
 		}
 
 		public sealed override int GetHashCode()
 		{
-			return o.GetHashCode();
+			return obj.GetHashCode();
 		}
 
 		public sealed override bool Equals(object obj)
 		{
-			return ReferenceEquals(this, obj) || o.Equals(obj);
+			return ReferenceEquals(this, obj) || this.obj.Equals(obj);
 		}
 
 		#endregion

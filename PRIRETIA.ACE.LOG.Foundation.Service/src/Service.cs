@@ -339,10 +339,10 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 					item = itemValue as PublishedObject;
 					if(item != null)
 						{
-						if((item.n == objName)
-						&& (item.t == ServicesName))
+						if((item.objName == objName)
+						&& (item.publishType == ServicesName))
 							{
-							returnValue = item.o as IMBRO;
+							returnValue = item.obj as IMBRO;
 							return returnValue;
 							}
 						}
@@ -649,10 +649,10 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 			lock(myServices)
 				{
 				PublishedObject item = new PublishedObject();
-				item.s = serviceName;
-				item.n = objName;
-				item.o = obj;
-				item.t = publishType;
+				item.serviceName = serviceName;
+				item.objName = objName;
+				item.obj = obj;
+				item.publishType = publishType;
 				myServices.Add(item);
 				}
 
@@ -760,8 +760,8 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 				item = itemValue as PublishedObject;
 				if(item != null)
 					{
-					if(serviceName == item.s)
-						{	nameArray[usedNamesIn++] = item.n;}
+					if(serviceName == item.serviceName)
+						{	nameArray[usedNamesIn++] = item.objName;}
 					}
 				}
 			}
@@ -801,7 +801,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 					item = itemValue as PublishedObject;
 					if(item == null)
 						{	continue;}
-					itemServ = item.s;
+					itemServ = item.serviceName;
 					if(0 == String.Compare(whereFrom, itemServ, true, CultureInfo.InvariantCulture))
 						{
 						try
@@ -809,16 +809,16 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 						catch
 							{	}
 
-						objName = item.n;
-						m_c = item.o as IMBRO;
+						objName = item.objName;
+						m_c = item.obj as IMBRO;
 						regKey = null;
 						try
 							{
-							regKey = Registry.CurrentUser.OpenSubKey(@"Software\PRIRETIA\ACE\" + item.t, true);
+							regKey = Registry.CurrentUser.OpenSubKey(@"Software\PRIRETIA\ACE\" + item.publishType, true);
 							regKey.DeleteSubKeyTree(objName);
 							regKey.Close();
-							regKey = Registry.CurrentUser.OpenSubKey(myProcessRegistry + item.t, true);
-							regKey.DeleteValue(item.n);
+							regKey = Registry.CurrentUser.OpenSubKey(myProcessRegistry + item.publishType, true);
+							regKey.DeleteValue(item.objName);
 							}
 						catch
 							{	}
@@ -826,10 +826,10 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 							{	if(regKey != null)
 								{	regKey.Close();}
 							}
-						item.s = null;
-						item.n = null;
-						item.o = null;
-						item.t = null;
+						item.serviceName = null;
+						item.objName = null;
+						item.obj = null;
+						item.publishType = null;
 						returnValue = m_c;
 						return returnValue;
 						}
