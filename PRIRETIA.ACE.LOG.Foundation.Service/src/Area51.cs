@@ -6,22 +6,22 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 {
 	internal sealed class Area51
 	{
-		public readonly string s;
-		public bool d = false;
+		public readonly string name;
+		public bool enabled = false;
 
 		public Area51(string myAreaAsString)
 		{
-			s = myAreaAsString;
+			name = myAreaAsString;
 		}
 
 		public sealed override int GetHashCode()
 		{
-			return s.GetHashCode();
+			return name.GetHashCode();
 		}
 
 		public sealed override string ToString()
 		{
-			return s.ToString();
+			return name.ToString();
 		}
 
 		/// <summary>
@@ -29,25 +29,25 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 		/// </summary>
 		public sealed override bool Equals(object obj)
 		{
-			return s.Equals((obj is Area51) ? obj.ToString() : obj);
+			return name.Equals((obj is Area51) ? obj.ToString() : obj);
 		}
 
 		/// <summary>
-		/// Sets d to true only when the area's subkey exists under the current user's debugging
+		/// Sets enabled to true only when the area's subkey exists under the current user's debugging
 		/// key; the key's values are not read.
 		/// </summary>
 		public void Check()
 		{
 			// Reset first so a missing key or a failed open leaves the area off.
-			d = false;
+			enabled = false;
 
 			RegistryKey key = null;
 
 			try
 			{
-				key = Registry.CurrentUser.OpenSubKey( @"Software\PRIRETIA\ACE\Debugging\" + s );
+				key = Registry.CurrentUser.OpenSubKey( @"Software\PRIRETIA\ACE\Debugging\" + name );
 				if( null != key )
-				   d = true;
+				   enabled = true;
 			}
 			catch( Exception e )
 			{

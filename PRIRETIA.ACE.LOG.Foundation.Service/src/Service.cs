@@ -538,7 +538,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 		protected sealed override bool AreaLookup(int myAreaAsInt)
 			{
 		return ((0 <= myAreaAsInt) &&
-			(debugAreas.Count > myAreaAsInt)) ? (debugAreas[myAreaAsInt] as Area51).d : false;
+			(debugAreas.Count > myAreaAsInt)) ? (debugAreas[myAreaAsInt] as Area51).enabled : false;
 			}
 
 		protected sealed override int AreaAssign(string myAreaAsString)
@@ -555,7 +555,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 				a51 = debugAreas[i] as Area51;
 				if (a51 != null)
 					{
-					if (a51.s == myAreaAsString)
+					if (a51.name == myAreaAsString)
 						{
 						index = i;
 						break;
