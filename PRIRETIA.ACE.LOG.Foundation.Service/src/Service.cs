@@ -245,8 +245,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 				{	serviceUnpublish = defaultDomainServices.UnPublish(myService);
 					if (serviceUnpublish != null)
 						{
-						bool istp = RemotingServices.IsTransparentProxy(serviceUnpublish);
-						if(!istp)
+						if(!RemotingServices.IsTransparentProxy(serviceUnpublish))
 							{	RemotingServices.Disconnect(serviceUnpublish as MarshalByRefObject);}
 						}
 				}
@@ -308,7 +307,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 	try
 		{
 		if(localFile != null)
-			{	((TextWriter)localFile).Close();}
+			{	localFile.Close();}
 		localFile = null;
 		}
 	catch
@@ -325,9 +324,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 		public IMBRO GetObjectRef(string objName)
 		{
 		IEnumerator theIndex;
-		object itemValue;
 		PublishedObject item;
-		IMBRO returnValue;
 		try
 			{
 			lock(myServices)
@@ -335,15 +332,13 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 				theIndex = myServices.GetEnumerator();
 				while (theIndex.MoveNext())
 					{
-					itemValue = theIndex.Current;
-					item = itemValue as PublishedObject;
+					item = theIndex.Current as PublishedObject;
 					if(item != null)
 						{
 						if((item.objName == objName)
 						&& (item.publishType == ServicesName))
 							{
-							returnValue = item.obj as IMBRO;
-							return returnValue;
+							return item.obj as IMBRO;
 							}
 						}
 					}
@@ -745,7 +740,6 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 		string[] nameArray = null;
 		int usedNamesIn, sizeNamesArray;
 		IEnumerator theIndex;
-		object itemValue;
 		PublishedObject item;
 
 		lock(myServices)
@@ -756,8 +750,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 			theIndex = myServices.GetEnumerator();
 			while (theIndex.MoveNext())
 				{
-				itemValue = theIndex.Current;
-				item = itemValue as PublishedObject;
+				item = theIndex.Current as PublishedObject;
 				if(item != null)
 					{
 					if(serviceName == item.serviceName)
@@ -786,7 +779,6 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 		string objName;
 		IMBRO m_c;
 		RegistryKey regKey;
-		IMBRO returnValue;
 
 		try
 			{
@@ -830,8 +822,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 						item.objName = null;
 						item.obj = null;
 						item.publishType = null;
-						returnValue = m_c;
-						return returnValue;
+						return m_c;
 						}
 					}
 				}
