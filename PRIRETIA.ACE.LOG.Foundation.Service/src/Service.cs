@@ -142,11 +142,11 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 			myServices = new ArrayList();
 			lastTime = System.DateTime.Now;
 
-			IChannelReceiver chnlType = CreateRemotingChannel();
+			IChannelReceiver channel = CreateRemotingChannel();
 			lastTime = System.DateTime.Now;
 			RemotingServices.Marshal(this, ServicesName);
 			lastTime = System.DateTime.Now;
-			url = chnlType.GetUrlsForUri("")[0] + ServicesName;
+			url = channel.GetUrlsForUri("")[0] + ServicesName;
 			lastTime = System.DateTime.Now;
 			Locally = inLocally;
 
@@ -486,16 +486,16 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 				}
 			if(haveLogReg == true)
 				{
-				ILog m_ILog = null;
+				ILog logManager = null;
 				try
 					{
-					m_ILog = this.ConnectToObjectImpl(remoteLoggerName) as ILog;
+					logManager = this.ConnectToObjectImpl(remoteLoggerName) as ILog;
 
-					if ((m_ILog != null)
+					if ((logManager != null)
 					&& (myService != null))
 						{
-						m_ILog.Client_Register(this);
-						remoteLogger = m_ILog;
+						logManager.Client_Register(this);
+						remoteLogger = logManager;
 						logMgrRunning = true;
 						if(Debugging)
 							{	LogGenMessage_at0(MessageType.Debug, "Client registered", 0);}
@@ -777,7 +777,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 		PublishedObject item;
 		string   itemServ;
 		string objName;
-		IMBRO m_c;
+		IMBRO unpublished;
 		RegistryKey regKey;
 
 		try
@@ -802,7 +802,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 							{	}
 
 						objName = item.objName;
-						m_c = item.obj as IMBRO;
+						unpublished = item.obj as IMBRO;
 						regKey = null;
 						try
 							{
@@ -822,7 +822,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 						item.objName = null;
 						item.obj = null;
 						item.publishType = null;
-						return m_c;
+						return unpublished;
 						}
 					}
 				}
@@ -1373,7 +1373,7 @@ AssemblyLoadArea51 = DebugArea("AssemblyLoads");
 			NewState.Privileges = new int[3];
 			PreviousState = new AdvAPI32.TOKEN_PRIVILEGES();
 			PreviousState.Privileges = new int[3];
-			AdvAPI32.LUID SeShutDownName = new AdvAPI32.LUID();
+			AdvAPI32.LUID luid = new AdvAPI32.LUID();
 
 			// Enable shutdown privilege.
 			NewState.PrivilegeCount = 1;
@@ -1382,7 +1382,7 @@ AssemblyLoadArea51 = DebugArea("AssemblyLoads");
 			else
 			   NewState.Privileges[2] = 0;
 
-			if(AdvAPI32.LookupPrivilegeValue(null, lpszPrivilege, ref SeShutDownName))
+			if(AdvAPI32.LookupPrivilegeValue(null, lpszPrivilege, ref luid))
 				{
 				// Open a handle to our own process.  
 				Process myProcess = Process.GetCurrentProcess();
@@ -1393,20 +1393,20 @@ AssemblyLoadArea51 = DebugArea("AssemblyLoads");
 					// Update the privilege information
 					NewState.PrivilegeCount = 1;
 					NewState.Privileges[2] = SE_PRIVILEGE_ENABLED;
-					NewState.Privileges[1]= SeShutDownName.HighPart;
-					NewState.Privileges[0] = SeShutDownName.LowPart;
+					NewState.Privileges[1]= luid.HighPart;
+					NewState.Privileges[0] = luid.LowPart;
 
 					// Adjust this process's privileges
-					IntPtr pPreviousState = Marshal.AllocHGlobal(256);
-					Marshal.StructureToPtr(NewState,pPreviousState,true);
-					if(((AdvAPI32.AdjustTokenPrivileges(hToken, 0, pPreviousState, 256, IntPtr.Zero, ref dwReturnLength) != 0)
+					IntPtr pNewState = Marshal.AllocHGlobal(256);
+					Marshal.StructureToPtr(NewState,pNewState,true);
+					if(((AdvAPI32.AdjustTokenPrivileges(hToken, 0, pNewState, 256, IntPtr.Zero, ref dwReturnLength) != 0)
 						&& (Marshal.GetLastWin32Error() == 0)
 						))
 						{
 						retVal = true;
 						}
-        				PreviousState = (AdvAPI32.TOKEN_PRIVILEGES) Marshal.PtrToStructure(pPreviousState, typeof(AdvAPI32.TOKEN_PRIVILEGES));
-					Marshal.FreeHGlobal(pPreviousState);
+        				PreviousState = (AdvAPI32.TOKEN_PRIVILEGES) Marshal.PtrToStructure(pNewState, typeof(AdvAPI32.TOKEN_PRIVILEGES));
+					Marshal.FreeHGlobal(pNewState);
 					}
 				}
 			}
@@ -1613,15 +1613,15 @@ AssemblyLoadArea51 = DebugArea("AssemblyLoads");
 		public string[] GetAssemblies()
 			{
 			Assembly[]
-				assemNames = AppDomain.CurrentDomain.GetAssemblies();
-			int length = assemNames.Length;
+				assemblies = AppDomain.CurrentDomain.GetAssemblies();
+			int length = assemblies.Length;
 			string[]
-				assemStrs = new string[length];
+				assemblyNames = new string[length];
 			for(int i = 0; i < length; ++i)
 				{
-				assemStrs[i] = assemNames[i].FullName;
+				assemblyNames[i] = assemblies[i].FullName;
 				}
-			return assemStrs;
+			return assemblyNames;
 			}
 
 		public string[] GetPublishedObjects()
