@@ -1106,24 +1106,24 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 		return ((0 == newCount) && (0 != oldCount));
 		}
 
-		protected sealed override void ReportNullArgumentThrowException(string s)
+		protected sealed override void ReportNullArgumentThrowException(string argName)
 			{
 		string methodName, message;
-		ReportError("Name of null argument is", s,
+		ReportError("Name of null argument is", argName,
 			out methodName,
 			out message
 			);
-		throw new ArgumentNullException(s,"From method ("
+		throw new ArgumentNullException(argName,"From method ("
 			+ methodName
 			+ ") message ("
 			+ message
 			+ ") ");
 		}
 
-		protected sealed override void ReportNullObjectMaybeException(string s, bool throwOne)
+		protected sealed override void ReportNullObjectMaybeException(string objName, bool throwOne)
 			{
 		string methodName, message;
-		ReportError("Name of null object is", s,
+		ReportError("Name of null object is", objName,
 			out methodName,
 			out message
 			);
@@ -1137,10 +1137,10 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 			}
 		}
 
-		protected sealed override void ReportErrorThenThrowException(string m)
+		protected sealed override void ReportErrorThenThrowException(string error)
 			{
 		string methodName, message;
-		ReportError(m, String.Empty,
+		ReportError(error, String.Empty,
 			out methodName,
 			out message
 			);
@@ -1552,26 +1552,26 @@ AssemblyLoadArea51 = DebugArea("AssemblyLoads");
 
 		private void ReportError
 			(
-			string m,
-			string s,
+			string text,
+			string detail,
 			out string methodName,
 			out string message
 			)
 		{
-		if(Equals(s,null))
-			{	s = String.Empty;}
-		if(Equals(m,null))
-			{	m = String.Empty;}
+		if(Equals(detail,null))
+			{	detail = String.Empty;}
+		if(Equals(text,null))
+			{	text = String.Empty;}
 
-		bool lengthMS = s.Length > 0;
-		bool lengthM = m.Length > 0;
+		bool hasDetail = detail.Length > 0;
+		bool hasText = text.Length > 0;
 
-		if (lengthMS && lengthM)
-			{	message = m + " [" + s + "]"; }
-		else if (lengthM)
-			{	message = m; }
-		else if (lengthMS)
-			{	message = s; }
+		if (hasDetail && hasText)
+			{	message = text + " [" + detail + "]"; }
+		else if (hasText)
+			{	message = text; }
+		else if (hasDetail)
+			{	message = detail; }
 		else
 			{	message = String.Empty; }
 

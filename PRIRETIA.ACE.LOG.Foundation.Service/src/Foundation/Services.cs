@@ -126,14 +126,14 @@ namespace PRIRETIA.ACE.LOG.Foundation
 		Current.LogGenMessage(MessageType.Exception, where + ": " + e.ToString());
 		}
 
-		public static void ReportNullArgumentAndThrowException(string s)
+		public static void ReportNullArgumentAndThrowException(string argName)
 		{
-		Current.ReportNullArgumentThrowException(s);
+		Current.ReportNullArgumentThrowException(argName);
 		}
 
-		public static void ReportErrorAndThrowException(string m)
+		public static void ReportErrorAndThrowException(string error)
 		{
-		Current.ReportErrorThenThrowException(m);
+		Current.ReportErrorThenThrowException(error);
 		}
 
 		public static void ReportExceptionAndThrowException(Exception e)
@@ -143,9 +143,9 @@ namespace PRIRETIA.ACE.LOG.Foundation
 
 		protected abstract void LogGenMessage(MessageType messageType, string logInfo);
 		protected abstract void ConnectToLogManager();
-		protected abstract void ReportNullArgumentThrowException(string s);
-		protected abstract void ReportNullObjectMaybeException(string s, bool throwOne);
-		protected abstract void ReportErrorThenThrowException(string m);
+		protected abstract void ReportNullArgumentThrowException(string argName);
+		protected abstract void ReportNullObjectMaybeException(string objName, bool throwOne);
+		protected abstract void ReportErrorThenThrowException(string error);
 		protected abstract void ReportExceptionThenThrowException(Exception e, string where);
 		protected abstract string NameOfCallersCaller();
 
