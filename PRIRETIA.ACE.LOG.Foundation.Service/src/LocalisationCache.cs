@@ -34,12 +34,12 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 			if( key == null )
 				Services.ReportNullArgumentAndThrowException("key");
 
-			string l = localisations[key.ToString()];
+			string entry = localisations[key.ToString()];
 			// With no translation loaded, the compile-time default is returned instead.
-			if( l == null )
+			if( entry == null )
 				return key.defaultValue;
 
-			return l;
+			return entry;
 		}
 
 		public void ClearAllLocalisations()
