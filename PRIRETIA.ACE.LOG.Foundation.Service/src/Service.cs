@@ -360,10 +360,10 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 			,string logInfo
 			)
 		{
-		LogGenMessage_at0(messageType, logInfo, 0);
+		LogGenMessageAtDepth(messageType, logInfo, 0);
 		}
 
-		private string LogGenMessage_at0
+		private string LogGenMessageAtDepth
 			(
 			MessageType messageType,
 			string logInfo,
@@ -498,7 +498,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 						remoteLogger = logManager;
 						logMgrRunning = true;
 						if(Debugging)
-							{	LogGenMessage_at0(MessageType.Debug, "Client registered", 0);}
+							{	LogGenMessageAtDepth(MessageType.Debug, "Client registered", 0);}
 						}
 					}
 				catch (Exception e)
@@ -518,7 +518,7 @@ namespace PRIRETIA.ACE.LOG.Foundation.Service
 				if(myService != null)
 					{
 					if(Debugging)
-						{	LogGenMessage_at0(MessageType.Debug, "Client unregistering", 1);}
+						{	LogGenMessageAtDepth(MessageType.Debug, "Client unregistering", 1);}
 
 					remoteLogger.Client_Unregister(myService);
 					}
@@ -1575,7 +1575,7 @@ AssemblyLoadArea51 = DebugArea("AssemblyLoads");
 		else
 			{	message = String.Empty; }
 
-		methodName = LogGenMessage_at0(MessageType.Error, message, 3);
+		methodName = LogGenMessageAtDepth(MessageType.Error, message, 3);
 		}
 
 		private static DateTime 	lastTime = System.DateTime.Now;
