@@ -9,7 +9,7 @@ namespace PRIRETIA.ACE.CLI.Aspect.DeviceCV2.Graphics.Shared
 	/// <summary>
 	/// The kind of CV dongle. The names are one value by what each page does with it:
 	/// component/XPRESS/HDMI is a North-American dongle that offers its own formats or custom
-	/// ones (FourthPage.4/.5 read UseCustomSettings, CV2FormatPage shows the radios);
+	/// ones (FourthPage.RefreshCVModes/RefreshCV2Modes read UseCustomSettings, CV2FormatPage shows the radios);
 	/// svideo/VIDEOWONDER/VCCS a North-American dongle with custom formats only;
 	/// japanesev/DVI_AND_YUV/VCCSHDMI a Japanese dongle with its own or a custom format;
 	/// custom/DUAL_LINK/VCCSHB a Japanese dongle with a custom format only.

@@ -5,7 +5,7 @@ namespace PRIRETIA.ACE.CLI.Aspect.DeviceProperty.Graphics.Shared
 	/// <summary>
 	/// The state of a display device. The names are one value: MACE asks a device whether it is
 	/// Enabled (CVDevice1) or enabled (CDFPDevice1) before it uses it, and the wizard asks the CV
-	/// device whether it is Attached (FourthPage.2) or ATTACHED (FourthPage.4) before it offers its
+	/// device whether it is Attached (FourthPage.ArrangeUI) or ATTACHED (FourthPage.RefreshCVModes) before it offers its
 	/// modes and custom formats; each is the test "the device is there and usable". Any other
 	/// state (e.g. 0) is a device that is not.
 	/// </summary>

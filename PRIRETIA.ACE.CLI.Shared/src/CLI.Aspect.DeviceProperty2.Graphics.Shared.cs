@@ -4,8 +4,8 @@ namespace PRIRETIA.ACE.CLI.Aspect.DeviceProperty2.Graphics.Shared
 {
 	/// <summary>
 	/// The state of a version 2 display device. The names are one value: MACE tests Enabled
-	/// (CVDevice2, CDFPDevice2); the wizard tests Attached (FourthPage.2) and DisplayState
-	/// (FourthPage.5) in the same places where its version 1 code tests ATTACHED: before it
+	/// (CVDevice2, CDFPDevice2); the wizard tests Attached (FourthPage.ArrangeUI) and DisplayState
+	/// (FourthPage.RefreshCV2Modes) in the same places where its version 1 code tests ATTACHED: before it
 	/// selects the current CV mode and offers custom formats. Any other state (e.g. 0) is a
 	/// device that is not usable.
 	/// </summary>

@@ -62,8 +62,8 @@ namespace PRIRETIA.ACE.CLI.Aspect.CustomFormatSelection.Graphics.Dashboard.Share
 	/// <summary>
 	/// The kind of a component-video mode. Names for one value are aliases: m720p/TV720p59_94/
 	/// Orig_720p is the 1280 x 720 base mode, m1080i/TV1080i59_94/Orig_1080i the 1920 x 1080 one.
-	/// None/Custom is a current mode that is no base mode (FourthPage.5 names it Custom, and
-	/// FourthPage.6 refuses to add a custom format to it as None).
+	/// None/Custom is a current mode that is no base mode (FourthPage.GetCurrentModeType names it Custom, and
+	/// FourthPage.btnAdd_Click refuses to add a custom format to it as None).
 	/// </summary>
 	public enum ModeType
 	{
