@@ -1315,8 +1315,8 @@ namespace PRIRETIA.ACE.Wizard
 		{
             // Minimizing and then restoring brings the running wizard forward when another launch
             // asks it to show.
-            User32API.ShowWindow(this.Handle, 6);	// SW_FORCEMINIMIZE
-            User32API.ShowWindow(this.Handle, 1);	// SW_SHOWNORMAL
+            User32API.ShowWindow(this.Handle, User32API.SW_MINIMIZE);
+            User32API.ShowWindow(this.Handle, User32API.SW_SHOWNORMAL);
             base.Show();
 		}
         #endregion

@@ -89,14 +89,14 @@ namespace PRIRETIA.ACE.Wizard
                     {
                         // Extend tests bit value 2 of displayMode.C, and clone tests bit value 1.
                         // An OTM apply is needed only when the matching bit is clear.
-                        if (0 == (2 & dm_Wizard.sMMVideoAspect.theaterFeature.displayMode.C))
+                        if (0 == (extendOTM & dm_Wizard.sMMVideoAspect.theaterFeature.displayMode.C))
                         {
                             bOTMApplyRequired = true;
                         }
                     }
                     else if (MANNERISM.CLONE == dm_Wizard.DisplayModeSelected)
                     {
-                        if (0 == (1 & dm_Wizard.sMMVideoAspect.theaterFeature.displayMode.C))
+                        if (0 == (cloneOTM & dm_Wizard.sMMVideoAspect.theaterFeature.displayMode.C))
                         {
                             bOTMApplyRequired = true;
                         }

@@ -314,12 +314,12 @@ namespace PRIRETIA.ACE.Wizard
 					// Bit 2 of the theater display mode corresponds to resolution change and bit 1
 					// to pixel replication; when the needed bit is clear the mode still has to be
 					// applied.
-					if (0 == (dm_Wizard.sMMVideoAspect.theaterFeature.displayMode.C & 2)) {
+					if (0 == (dm_Wizard.sMMVideoAspect.theaterFeature.displayMode.C & extendOTM)) {
 						bOTMApplyRequired = true;
 					}
 				}
 				else if (MANNERISM.Pixel_Replication == dm_Wizard.DisplayModeSelected) {
-					if (0 == (dm_Wizard.sMMVideoAspect.theaterFeature.displayMode.C & 1)) {
+					if (0 == (dm_Wizard.sMMVideoAspect.theaterFeature.displayMode.C & cloneOTM)) {
 						bOTMApplyRequired = true;
 					}
 				}

@@ -513,7 +513,7 @@ namespace PRIRETIA.ACE.Wizard
                             // Now apply the OTM
                             this.dm_Wizard.sMMVideoAspect.theaterFeature.displayMode.L = this.dm_Wizard.sMMVideoAspect.theaterFeature.displayMode.T;
                             SDisplayMode_Control tmpDisplayModeControl = this.dm_Wizard.sMMVideoAspect.theaterFeature.displayMode;
-                            tmpDisplayModeControl.L = tmpDisplayModeControl.L | 1;
+                            tmpDisplayModeControl.L = tmpDisplayModeControl.L | cloneOTM;
                             tmpDisplayModeControl = this.dm_Wizard.sMMVideoAspect.theaterFeature.displayMode;
                             tmpDisplayModeControl.L = tmpDisplayModeControl.L & 3;
 
@@ -534,7 +534,7 @@ namespace PRIRETIA.ACE.Wizard
                         if (bOTMApplyRequired)
                         {
                             SDisplayMode_Control tmpDisplayModeControl = this.dm_Wizard.sMMVideoAspect.theaterFeature.displayMode;
-                            tmpDisplayModeControl.T = tmpDisplayModeControl.T | 2;
+                            tmpDisplayModeControl.T = tmpDisplayModeControl.T | extendOTM;
                             this.dm_Wizard.sMMVideoAspect.iAspect.Put(this.dm_Wizard.sMMVideoAspect);
                         }
                         break;

@@ -843,7 +843,7 @@ namespace PRIRETIA.ACE.Wizard
 
                 // Back is offered only when LaunchedFrom is 0. With zero or more than two displays
                 // selected, Next stays off.
-                if ((int)dm_Wizard.LaunchedFrom == 0)
+                if (DM_Wizard.WizardLaunchFrom.None == dm_Wizard.LaunchedFrom)
                 {
                     wizardButton = WizardButton.Back;
                 }
