@@ -397,7 +397,7 @@ namespace PRIRETIA.ACE.Wizard
 		static void Main(string[] args)
 		{
             Mutex    wizardMutex = null;	//the mutex object
-            bool     bExist      = false;
+            bool     bCreatedNew = false;
             string   strErr      = null;
             // Default message, shown when the failure is not one of the classified runtime
             // results, for example when an exception is caught or the static connection fails
@@ -411,21 +411,21 @@ namespace PRIRETIA.ACE.Wizard
             // argument and this process does nothing more.
             if (Services.TRUE(Services.ReadSettingFromSystem(sa, "OldStyle")))
             {
-                // bExist is the mutex's createdNew flag, so it is true only in the first process
+                // bCreatedNew is the mutex's createdNew flag, so it is true only in the first process
                 // that created "Wizard.DisplayManager". Only that process runs the wizard and
                 // later releases the mutex.
-                wizardMutex = new Mutex(false, "Wizard.DisplayManager", out bExist);
+                wizardMutex = new Mutex(false, "Wizard.DisplayManager", out bCreatedNew);
 
-                if (bExist)
+                if (bCreatedNew)
                 {
                     // The creating process takes ownership here and holds it until the finally
-                    // block. A later launch sees bExist false and never waits.
+                    // block. A later launch sees bCreatedNew false and never waits.
                     wizardMutex.WaitOne();
                 }
 
                 try
                 {
-                    if (bExist)
+                    if (bCreatedNew)
                     {
                         // Arguments are matched case-insensitively. Anything other than
                         // "DASHBOARD" or "MMVIDEO", or no argument at all, leaves None, which is
@@ -563,7 +563,7 @@ namespace PRIRETIA.ACE.Wizard
                     {
                         // Only the process that created the mutex owns it. Releasing it from any
                         // other process would throw.
-                        if (bExist)
+                        if (bCreatedNew)
                         {
                             wizardMutex.ReleaseMutex();
                         }
@@ -956,40 +956,40 @@ namespace PRIRETIA.ACE.Wizard
                     PRIRETIA.ACE.ACE.Graphics.DisplaysManager.Shared.MAPPINGINFO info_mapping = new PRIRETIA.ACE.ACE.Graphics.DisplaysManager.Shared.MAPPINGINFO();
                     info_mapping.CloneInfo(((SPropertySetting_MAPPINGINFO)sga.displaysManagerInfo.mapping.Control).L);
 
-                    ArrayList al = new ArrayList(sga.displaysManagerInfo.availableDisplays);
+                    ArrayList available = new ArrayList(sga.displaysManagerInfo.availableDisplays);
 
                     // Only two controllers are read. Displays mapped to either are listed first,
                     // in controller order.
                     for (int i = 0; i < 2; ++i)
                     {
-                        ArrayList np = null;
+                        ArrayList controllerDisplays = null;
                         if(0 == i)
-                            np = info_mapping.firstController;
+                            controllerDisplays = info_mapping.firstController;
                         else if(1 == i)
-                            np = info_mapping.secondController;
+                            controllerDisplays = info_mapping.secondController;
                         else
                             continue;
 
-                        for (int j = 0; j < np.Count; ++j)
+                        for (int j = 0; j < controllerDisplays.Count; ++j)
                         {
-                            if (null != np[j])
+                            if (null != controllerDisplays[j])
                             {
                                 // If no available display matches the mapped index, an empty
                                 // DISPLAYINFO is still added.
-                                DISPLAYINFO ef = new DISPLAYINFO();
-                                foreach (DISPLAYINFO di in al)
+                                DISPLAYINFO entry = new DISPLAYINFO();
+                                foreach (DISPLAYINFO di in available)
                                 {
-                                    if (di.displayIndex == (int)np[j])
+                                    if (di.displayIndex == (int)controllerDisplays[j])
                                     {
-                                        ef.displayIndex = di.displayIndex;
-                                        ef.displayName = di.displayName;
-                                        ef.displayStatus = di.displayStatus;
-                                        ef.displayType = di.displayType;
-                                        ef.displayShowType = di.displayShowType;
+                                        entry.displayIndex = di.displayIndex;
+                                        entry.displayName = di.displayName;
+                                        entry.displayStatus = di.displayStatus;
+                                        entry.displayType = di.displayType;
+                                        entry.displayShowType = di.displayShowType;
                                         break;
                                     }
                                 }
-                                arr.Add(ef);
+                                arr.Add(entry);
                             }
                         }
                     }
@@ -998,16 +998,16 @@ namespace PRIRETIA.ACE.Wizard
                     ArrayList offList = info_mapping.offConnectedDisplays;
                     for (int i = 0; i < offList.Count; ++i )
                     {
-                        DISPLAYINFO ef = new DISPLAYINFO();
+                        DISPLAYINFO entry = new DISPLAYINFO();
                         // Off-display entries are used as positions in availableDisplays, not
                         // matched by displayIndex. Name and type are left unset and status is
                         // forced off.
-                        DISPLAYINFO di = (DISPLAYINFO)al[(int)offList[i]];
-                        ef.displayIndex = di.displayIndex;
-                        ef.displayStatus = false;
-                        ef.displayShowType = di.displayShowType;
+                        DISPLAYINFO di = (DISPLAYINFO)available[(int)offList[i]];
+                        entry.displayIndex = di.displayIndex;
+                        entry.displayStatus = false;
+                        entry.displayShowType = di.displayShowType;
 
-                        arr.Add(ef);
+                        arr.Add(entry);
                     }
                 }
                 // The first call adopts the new list as is and always reports a change.
@@ -1153,8 +1153,8 @@ namespace PRIRETIA.ACE.Wizard
             {
                 if (null != iGraphicsCaste)
                 {
-                    bool b1 = false;
-                    bool b2 = false;
+                    bool bFirstMappable = false;
+                    bool bSecondMappable = false;
 
                     ArrayList outDisplayList = new ArrayList();
                     ArrayList arr = null;
@@ -1172,7 +1172,7 @@ namespace PRIRETIA.ACE.Wizard
                             if (ar.Contains(firstSelectedIndex))
                             {
 
-                                b1 = true;
+                                bFirstMappable = true;
 
                                 break;
                             }
@@ -1182,7 +1182,7 @@ namespace PRIRETIA.ACE.Wizard
                     outDisplayList.Clear();
                     arr = null;
 
-                    if (b1)
+                    if (bFirstMappable)
                     {
                         outDisplayList.Add(firstSelectedIndex);
 
@@ -1196,7 +1196,7 @@ namespace PRIRETIA.ACE.Wizard
                                 ArrayList ar = (ArrayList)arr[i];
                                 if (ar.Contains(secondSelectedIndex))
                                 {
-                                    b2 = true;
+                                    bSecondMappable = true;
 
                                     break;
                                 }
@@ -1204,9 +1204,9 @@ namespace PRIRETIA.ACE.Wizard
                         }
                     }
 
-                    if (b1)
+                    if (bFirstMappable)
                     {
-                        if (b2)
+                        if (bSecondMappable)
                             bRet = true;
                     }
 

@@ -369,15 +369,15 @@ namespace PRIRETIA.ACE.Wizard
 				string strMode = (string) cbCVModes.SelectedItem;
 				// Parses entries shaped like "name ( W x H @ RRHz )". Using " ( ", " x " and "@ "
 				// as markers, "720p ( 1280 x 720 @ 60Hz )" gives 1280, 720 and 60.
-				int tmpInt = strMode.IndexOf(" ( ");
-				int tmpI = strMode.IndexOf(" x ");
-				int tmpJ = strMode.IndexOf("@ ");
+				int openIndex = strMode.IndexOf(" ( ");
+				int crossIndex = strMode.IndexOf(" x ");
+				int atIndex = strMode.IndexOf("@ ");
 
-				tmpMode.xRes = Convert.ToInt32(strMode.Substring(tmpInt+3, tmpI-tmpInt-3));
-				tmpMode.yRes = Convert.ToInt32(strMode.Substring(tmpI+3, tmpJ-tmpI-3));
+				tmpMode.xRes = Convert.ToInt32(strMode.Substring(openIndex+3, crossIndex-openIndex-3));
+				tmpMode.yRes = Convert.ToInt32(strMode.Substring(crossIndex+3, atIndex-crossIndex-3));
 				// Exactly two digits are read for the refresh rate, so a rate of three digits
 				// would be cut off.
-				tmpMode.refreshRate = Convert.ToInt32(strMode.Substring(tmpJ+2,2));
+				tmpMode.refreshRate = Convert.ToInt32(strMode.Substring(atIndex+2,2));
 
 				// Adapter holds mode information
 				ArrayList adapterList = dm_Wizard.adapterList;

@@ -189,9 +189,9 @@ namespace PRIRETIA.ACE.Wizard
                     }
                 }
             }
-            catch (Exception eee)
+            catch (Exception ex)
             {
-                Services.Exception(eee);
+                Services.Exception(ex);
             }
         }
         #endregion

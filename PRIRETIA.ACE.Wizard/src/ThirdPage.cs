@@ -471,7 +471,7 @@ namespace PRIRETIA.ACE.Wizard
             // SGraphicsAdapter.
             SGraphicsAdapter selectedAdapter = dm_Wizard.adapterList[dm_Wizard.firstPRIRETIASpecificAdapter] as SGraphicsAdapter;
 
-            bool bDisplay = selectedAdapter.displaysManagerExtendedSupported;
+            bool bExtended = selectedAdapter.displaysManagerExtendedSupported;
             bool bClone = selectedAdapter.displaysManagerCloneSupported;
             bool bStretched = selectedAdapter.displaysManagerStretchSupported;
 
@@ -486,9 +486,9 @@ namespace PRIRETIA.ACE.Wizard
             this.rbLargeDesktop.Checked = false;
 
             // Adjust visibility
-            this.pbExtend.Visible           = bDisplay;
-            this.rbExtend.Visible           = bDisplay;
-            this.lbExpExtend.Visible        = bDisplay;
+            this.pbExtend.Visible           = bExtended;
+            this.rbExtend.Visible           = bExtended;
+            this.lbExpExtend.Visible        = bExtended;
 
             this.pbClone.Visible            = bClone;
             this.rbClone.Visible            = bClone;
@@ -507,7 +507,7 @@ namespace PRIRETIA.ACE.Wizard
             // Make the appropriate selection based on last time the wizard ran
             switch (this.dm_Wizard.DisplayModeSelected)
             {
-                case MANNERISM.EXTENDED when bDisplay:
+                case MANNERISM.EXTENDED when bExtended:
                     this.rbExtend.Checked = true;
                     break;
                 case MANNERISM.CLONE when bClone:
