@@ -151,9 +151,9 @@ namespace PRIRETIA.ACE.Wizard
                     && 0 <= this.firstPRIRETIASpecificAdapter )
                 {
                     SGraphicsAdapter sga = adapterList[firstPRIRETIASpecificAdapter] as SGraphicsAdapter;
-                    ((SPropertySetting_MAPPINGINFO)sga.displaysManagerInfo.mapping.Control).L = ((SPropertySetting_MAPPINGINFO)sga.displaysManagerInfo.mapping.Control).T;
+                    sga.displaysManagerInfo.mapping.Control.L = sga.displaysManagerInfo.mapping.Control.T;
                     PRIRETIA.ACE.ACE.Graphics.DisplaysManager.Shared.MAPPINGINFO info_mapping = new PRIRETIA.ACE.ACE.Graphics.DisplaysManager.Shared.MAPPINGINFO();
-                    info_mapping.CloneInfo(((SPropertySetting_MAPPINGINFO)sga.displaysManagerInfo.mapping.Control).L);
+                    info_mapping.CloneInfo(sga.displaysManagerInfo.mapping.Control.L);
                     manner = info_mapping.linkInfo.manner;
                 }
 
@@ -735,7 +735,7 @@ namespace PRIRETIA.ACE.Wizard
                                     SGraphicsAdapter sga = adapterList[firstPRIRETIASpecificAdapter] as SGraphicsAdapter;
 
                                     // The first step - for getting SMMVideo aspect
-                                    SAspect saspect = sga.iAdapter.GetSAspect("MMVideo") as SAspect;
+                                    SAspect saspect = sga.iAdapter.GetSAspect("MMVideo");
                                     // MMVideo support is optional. bMMVideoSupported stays false
                                     // when the aspect is missing.
                                     if (null != saspect)
@@ -752,7 +752,7 @@ namespace PRIRETIA.ACE.Wizard
                                             // DeviceCV is tried first and DeviceCV2 only if it is
                                             // missing. Either one sets populateUIArgs, which bCVOn
                                             // later uses to tell the two apart.
-                                            saspect = (adapterList[firstPRIRETIASpecificAdapter] as SAdapter).iAdapter.GetSAspect("DeviceCV." + di.displayIndex.ToString()) as SAspect;
+                                            saspect = (adapterList[firstPRIRETIASpecificAdapter] as SAdapter).iAdapter.GetSAspect("DeviceCV." + di.displayIndex.ToString());
                                             if (null != saspect)
                                             {
                                                 sDeviceCV = saspect as SDeviceCV;
@@ -767,7 +767,7 @@ namespace PRIRETIA.ACE.Wizard
                                             }
                                             else
                                             {
-                                                saspect = (adapterList[firstPRIRETIASpecificAdapter] as SAdapter).iAdapter.GetSAspect("DeviceCV2." + di.displayIndex.ToString()) as SAspect;
+                                                saspect = (adapterList[firstPRIRETIASpecificAdapter] as SAdapter).iAdapter.GetSAspect("DeviceCV2." + di.displayIndex.ToString());
                                                 if (null != saspect)
                                                 {
                                                     sDeviceCV2 = saspect as SDeviceCV2;
@@ -784,14 +784,14 @@ namespace PRIRETIA.ACE.Wizard
                                         }
                                         else if (SDeviceTV.DeviceType == di.displayShowType && (null == saspect || sMMVideoAspect == saspect)) // there is only one TV device available if DeviceCV not exist
                                         {
-                                            saspect = (adapterList[firstPRIRETIASpecificAdapter] as SAdapter).iAdapter.GetSAspect("DeviceTV2." + di.displayIndex.ToString()) as SAspect;
+                                            saspect = (adapterList[firstPRIRETIASpecificAdapter] as SAdapter).iAdapter.GetSAspect("DeviceTV2." + di.displayIndex.ToString());
                                             if (null != saspect)
                                             {
                                                 sDeviceTV2 = saspect as SDeviceTV2;
                                             }
                                             else
                                             {
-                                                saspect = (adapterList[firstPRIRETIASpecificAdapter] as SAdapter).iAdapter.GetSAspect("DeviceTV." + di.displayIndex.ToString()) as SAspect;
+                                                saspect = (adapterList[firstPRIRETIASpecificAdapter] as SAdapter).iAdapter.GetSAspect("DeviceTV." + di.displayIndex.ToString());
                                                 if (null != saspect)
                                                 {
                                                     sDeviceTV = saspect as SDeviceTV;
@@ -952,9 +952,9 @@ namespace PRIRETIA.ACE.Wizard
                 {
                     // first, get those connected including "off" status
                     SGraphicsAdapter sga = adapterList[firstPRIRETIASpecificAdapter] as SGraphicsAdapter;
-                    ((SPropertySetting_MAPPINGINFO)sga.displaysManagerInfo.mapping.Control).L = ((SPropertySetting_MAPPINGINFO)sga.displaysManagerInfo.mapping.Control).T;
+                    sga.displaysManagerInfo.mapping.Control.L = sga.displaysManagerInfo.mapping.Control.T;
                     PRIRETIA.ACE.ACE.Graphics.DisplaysManager.Shared.MAPPINGINFO info_mapping = new PRIRETIA.ACE.ACE.Graphics.DisplaysManager.Shared.MAPPINGINFO();
-                    info_mapping.CloneInfo(((SPropertySetting_MAPPINGINFO)sga.displaysManagerInfo.mapping.Control).L);
+                    info_mapping.CloneInfo(sga.displaysManagerInfo.mapping.Control.L);
 
                     ArrayList available = new ArrayList(sga.displaysManagerInfo.availableDisplays);
 

@@ -41,7 +41,7 @@ namespace PRIRETIA.ACE.Wizard
                 ArrayList adapters = dm_Wizard.adapterList;
                 // Everything below is read from and written to the first adapter that
                 // dm_Wizard.firstPRIRETIASpecificAdapter points at.
-                SGraphicsAdapter firstPRIRETIASpecificAdapter = adapters[dm_Wizard.firstPRIRETIASpecificAdapter] as SGraphicsAdapter; ;
+                SGraphicsAdapter firstPRIRETIASpecificAdapter = adapters[dm_Wizard.firstPRIRETIASpecificAdapter] as SGraphicsAdapter;
                 tmpDispManInfo = firstPRIRETIASpecificAdapter.displaysManagerInfo;
    
                 // Start the working mapping (L) from T, so edits made on this page build on T and
@@ -148,12 +148,12 @@ namespace PRIRETIA.ACE.Wizard
                                         // sDeviceTV2 takes priority over sDeviceTV. The TV2 check
                                         // does not look at bAdjustable; the older device also
                                         // requires the video mode to be adjustable.
-                                        if (null != (object)dm_Wizard.sDeviceTV2)
+                                        if (null != dm_Wizard.sDeviceTV2)
                                         {
                                             bTVVideoModeApplyRequired = dm_Wizard.sDeviceTV2.VideoModeSupported.bSupported &&
                                                 !dm_Wizard.sDeviceTV2.ScreenAdjustment.VideoMode.T;
                                         }
-                                        else if (null != (object)dm_Wizard.sDeviceTV)
+                                        else if (null != dm_Wizard.sDeviceTV)
                                         {
                                             bTVVideoModeApplyRequired = dm_Wizard.sDeviceTV.VideoModeSupported.bSupported &&
                                                 dm_Wizard.sDeviceTV.ScreenAdjustment.VideoMode.bAdjustable &&

@@ -230,7 +230,7 @@ namespace PRIRETIA.ACE.Wizard
 
                 // If iAspect does not implement IDeviceCV, the as-cast gives null and the call
                 // throws. The catch then leaves retVal false.
-                retVal = (((SAspect)sDeviceCV).iAspect as IDeviceCV).IsComponentVideoCustomizedModeValid(dcm);
+                retVal = (sDeviceCV.iAspect as IDeviceCV).IsComponentVideoCustomizedModeValid(dcm);
             }
             catch (Exception e)
             {
@@ -269,7 +269,7 @@ namespace PRIRETIA.ACE.Wizard
 
                 // If iAspect does not implement IDeviceCV2, the call throws and retVal stays
                 // false.
-                retVal = (((SAspect)sDeviceCV2).iAspect as IDeviceCV2).IsComponentVideoCustomizedModeValid(dcm);
+                retVal = (sDeviceCV2.iAspect as IDeviceCV2).IsComponentVideoCustomizedModeValid(dcm);
             }
             catch (Exception e)
             {

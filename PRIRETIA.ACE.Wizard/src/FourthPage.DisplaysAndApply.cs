@@ -643,7 +643,7 @@ namespace PRIRETIA.ACE.Wizard
                         // setting is kept while the adapter is only marked as inactive.
                         tmpDMInfo = new DM_INFO(secondDCindex, tmpDispManInfo.active.Control.T, 
                             tmpDispManInfo.primary.Control.T, tmpDispManInfo.mode.Control.T, 
-                            (MAPPINGINFO)tmpDispManInfo.mapping.Control.T, tmpDispManInfo.primary.Control.T); //Preserve original primary info
+                            tmpDispManInfo.mapping.Control.T, tmpDispManInfo.primary.Control.T); //Preserve original primary info
                         tmpDMInfo.isActive = false;
                         _LocalDMInfoArrayList.Add(tmpDMInfo);
 
@@ -655,7 +655,7 @@ namespace PRIRETIA.ACE.Wizard
 
                         tmpDMInfo = new DM_INFO(firstDCindex, tmpDispManInfo.active.Control.T,
                              tmpDispManInfo.primary.Control.T, tmpDispManInfo.mode.Control.T,
-                            (MAPPINGINFO)tmpDispManInfo.mapping.Control.T, tmpDispManInfo.primary.Control.T);//We don't want to alter primary info here
+                            tmpDispManInfo.mapping.Control.T, tmpDispManInfo.primary.Control.T);//We don't want to alter primary info here
                         // The display being kept becomes the only output on the first controller,
                         // and the second controller is emptied. This is what makes the mapping
                         // single.

@@ -26,9 +26,9 @@ namespace PRIRETIA.ACE.Wizard
 		{
 			try
 			{
-				ArrayList tmpList = (ArrayList) dm_Wizard.adapterList;
+				ArrayList tmpList = dm_Wizard.adapterList;
                 SGraphicsAdapter sGraphicsAdapter = tmpList[dm_Wizard.firstPRIRETIASpecificAdapter] as SGraphicsAdapter;
-                tmpDispManInfo = (DisplaysManagerInfo)(sGraphicsAdapter.displaysManagerInfo);
+                tmpDispManInfo = sGraphicsAdapter.displaysManagerInfo;
 
 				// Seeds L from T so the later edits to L start from the committed mapping rather
 				// than from leftover edits.
@@ -57,7 +57,7 @@ namespace PRIRETIA.ACE.Wizard
                     }
                     
 					sGraphicsAdapter = tmpList[secondaryAdapterIndex] as SGraphicsAdapter;
-					tmpDispManInfo = (DisplaysManagerInfo)sGraphicsAdapter.displaysManagerInfo;
+					tmpDispManInfo = sGraphicsAdapter.displaysManagerInfo;
 
 					// If the adapter to be switched off is itself primary, give up before anything
 					// is sent. bMappingApplyRequired is cleared so no apply follows, and
@@ -87,7 +87,7 @@ namespace PRIRETIA.ACE.Wizard
 
 					// second adapter we cloned to will be primary
 					sGraphicsAdapter = tmpList[primeAdapterIndex] as SGraphicsAdapter;
-					tmpDispManInfo = (DisplaysManagerInfo)sGraphicsAdapter.displaysManagerInfo;
+					tmpDispManInfo = sGraphicsAdapter.displaysManagerInfo;
 
 					smallDM = new DM_INFO(primeAdapterIndex,
                                           sGraphicsAdapter.displaysManagerInfo.active.Control.T,
@@ -171,14 +171,14 @@ namespace PRIRETIA.ACE.Wizard
 		{
             try
             {
-                ArrayList tmpList = (ArrayList)dm_Wizard.adapterList;
+                ArrayList tmpList = dm_Wizard.adapterList;
                 SGraphicsAdapter sGraphicsAdapter = null;
                 tmpDispManInfo = null;
 
                 if (MANNERISM.extend == currMode || MANNERISM.clone == currMode)
                 {
                     sGraphicsAdapter = tmpList[dm_Wizard.firstPRIRETIASpecificAdapter] as SGraphicsAdapter;
-                    tmpDispManInfo = (DisplaysManagerInfo)sGraphicsAdapter.displaysManagerInfo;
+                    tmpDispManInfo = sGraphicsAdapter.displaysManagerInfo;
 
                     // The mapping lives on the adapter that drives the first controller, which is
                     // not necessarily the first specific adapter.
@@ -216,7 +216,7 @@ namespace PRIRETIA.ACE.Wizard
                         {
                             int adapterIndex = (int)cousinIndices[i];
                             sGraphicsAdapter = tmpList[adapterIndex] as SGraphicsAdapter;
-                            tmpDispManInfo = (DisplaysManagerInfo)sGraphicsAdapter.displaysManagerInfo;
+                            tmpDispManInfo = sGraphicsAdapter.displaysManagerInfo;
 
                             // Only the first sibling that is currently inactive (by C) is handled.
                             // The break further down stops the loop, so at most one adapter is
@@ -236,7 +236,7 @@ namespace PRIRETIA.ACE.Wizard
                                 smallDM.isActive = true;
                                 managingDisplayList.Add(smallDM);
                                 sGraphicsAdapter = tmpList[dm_Wizard.firstPRIRETIASpecificAdapter] as SGraphicsAdapter;
-                                tmpDispManInfo = (DisplaysManagerInfo)sGraphicsAdapter.displaysManagerInfo;
+                                tmpDispManInfo = sGraphicsAdapter.displaysManagerInfo;
                                 // When the first adapter has no committed display on its first
                                 // controller, the extended mapping is placed on the newly
                                 // activated sibling's entry (item 0). Otherwise a second entry for
@@ -454,7 +454,7 @@ namespace PRIRETIA.ACE.Wizard
                             break;
                         case ConnectType.japanesev:
 
-                            if (((SPropertySetting_bool)sDeviceCV.UseCustomSettings.Control).T)
+                            if (sDeviceCV.UseCustomSettings.Control.T)
                             {
                                 jpFormats = sDeviceCV.JapaneseFormatSettings.CustomSettings.T;
                             }
@@ -499,7 +499,7 @@ namespace PRIRETIA.ACE.Wizard
 
                             // The custom connection always uses the custom Japanese format,
                             // regardless of UseCustomSettings.
-                            switch (((SPropertySetting_JapaneseFormats)sDeviceCV.JapaneseFormatSettings.CustomSettings).T)
+                            switch (sDeviceCV.JapaneseFormatSettings.CustomSettings.T)
                             {
                                 case JapaneseFormats.f_480:
                                     cbCVModes.Items.Add(standardModeText480p);
