@@ -166,7 +166,7 @@ namespace PRIRETIA.ACE.Wizard
         /// only when exactly one display is on and it is a CV display. Example: a CV display plus a
         /// monitor both on gives 0.
         /// </summary>
-        public int bCVOn
+        public int iCVOn
         {
             get
             {
@@ -750,7 +750,7 @@ namespace PRIRETIA.ACE.Wizard
                                         if (SDeviceCV.DeviceType == di.displayShowType)
                                         {
                                             // DeviceCV is tried first and DeviceCV2 only if it is
-                                            // missing. Either one sets populateUIArgs, which bCVOn
+                                            // missing. Either one sets populateUIArgs, which iCVOn
                                             // later uses to tell the two apart.
                                             saspect = (adapterList[firstPRIRETIASpecificAdapter] as SAdapter).iAdapter.GetSAspect("DeviceCV." + di.displayIndex.ToString());
                                             if (null != saspect)
@@ -1338,9 +1338,9 @@ namespace PRIRETIA.ACE.Wizard
                         if (null != populateUIArgs)
                             populateUIArgs.sDeviceCV = sDeviceCV;
 
-                        // CV refreshes apply only when bCVOn reports DeviceCV for the single
+                        // CV refreshes apply only when iCVOn reports DeviceCV for the single
                         // active display.
-                        if (!bPagesOnSet && 1 == bCVOn)
+                        if (!bPagesOnSet && 1 == iCVOn)
                         {
                             //If "Change Display Settings" was selected OR we are coming BACK to this page
                             if (fourthPage.Name.Equals(CurrentPage.Name))
@@ -1362,7 +1362,7 @@ namespace PRIRETIA.ACE.Wizard
                         if (null != populateUIArgs)
                             populateUIArgs.sDeviceCV2 = sDeviceCV2;
 
-                        if (!bPagesOnSet && 2 == bCVOn)
+                        if (!bPagesOnSet && 2 == iCVOn)
                         {
                             //If "Change Display Settings" was selected OR we are coming BACK to this page
                             if (fourthPage.Name.Equals(CurrentPage.Name))

@@ -104,7 +104,7 @@ namespace PRIRETIA.ACE.Wizard
                     else
                     {
                         // Adjust the mode to the video mode of the connected display type.
-                        if (0 == dm_Wizard.bCVOn)
+                        if (0 == dm_Wizard.iCVOn)
                         {
                             int displayType = (int)(dm_Wizard.DisplayConnected[this.firstSelectedDisplay] as DISPLAYINFO).displayShowType;
 
@@ -241,9 +241,9 @@ namespace PRIRETIA.ACE.Wizard
                         // do is pass it into BuildModeStrings, to generate what we need currently.
                         this.lbColorDepth1.Text = this.lblstrColorDepth.Text + strModes[1];
 
-                        // bCVOn is 1 or 2 and chooses between sDeviceCV and sDeviceCV2. 0 means CV
+                        // iCVOn is 1 or 2 and chooses between sDeviceCV and sDeviceCV2. 0 means CV
                         // is off, and the plain resolution layout is used.
-                        if (0 < dm_Wizard.bCVOn)
+                        if (0 < dm_Wizard.iCVOn)
 						{
 							// Show CV informations 
 							label2.Visible = true;
@@ -263,12 +263,12 @@ namespace PRIRETIA.ACE.Wizard
 							if (false == dm_Wizard.bPagesOnSet)
 							{
 								// Select the Recommanded CV MODE
-								if ((1 == dm_Wizard.bCVOn && DevicePropertyState.Attached == dm_Wizard.populateUIArgs.sDeviceCV.DeviceInfo.DisplayState) ||
-									(2 == dm_Wizard.bCVOn && PRIRETIA.ACE.CLI.Aspect.DeviceProperty2.Graphics.Shared.DeviceProperty2State.Attached == dm_Wizard.populateUIArgs.sDeviceCV2.DeviceInfo.DisplayState))
+								if ((1 == dm_Wizard.iCVOn && DevicePropertyState.Attached == dm_Wizard.populateUIArgs.sDeviceCV.DeviceInfo.DisplayState) ||
+									(2 == dm_Wizard.iCVOn && PRIRETIA.ACE.CLI.Aspect.DeviceProperty2.Graphics.Shared.DeviceProperty2State.Attached == dm_Wizard.populateUIArgs.sDeviceCV2.DeviceInfo.DisplayState))
 								{
                                     // The CV device's own adapter supplies the current mode to be
                                     // matched against the list entries.
-                                    SGraphicsAdapter csa = (1 == dm_Wizard.bCVOn) ? dm_Wizard.adapterList[dm_Wizard.populateUIArgs.sDeviceCV.DeviceInfo.ActualAdapterIndex] as SGraphicsAdapter : dm_Wizard.adapterList[dm_Wizard.populateUIArgs.sDeviceCV2.DeviceInfo.ActualAdapterIndex] as SGraphicsAdapter;
+                                    SGraphicsAdapter csa = (1 == dm_Wizard.iCVOn) ? dm_Wizard.adapterList[dm_Wizard.populateUIArgs.sDeviceCV.DeviceInfo.ActualAdapterIndex] as SGraphicsAdapter : dm_Wizard.adapterList[dm_Wizard.populateUIArgs.sDeviceCV2.DeviceInfo.ActualAdapterIndex] as SGraphicsAdapter;
 									MODEINFO ctrlMode = csa.displaysManagerInfo.mode.Control.C;
 									
 									int Index = -1;

@@ -30,7 +30,7 @@ namespace PRIRETIA.ACE.Wizard
 
 		public void RefreshCV2Modes() {
 			try {
-				if (dm_Wizard.bCVOn == 2) {
+				if (dm_Wizard.iCVOn == 2) {
 					SDeviceCV2 tmpDeviceCV2 = dm_Wizard.populateUIArgs.sDeviceCV2;
 					recommandCVModeIndex = 0;
 

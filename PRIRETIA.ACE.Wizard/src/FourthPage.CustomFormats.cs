@@ -105,10 +105,10 @@ namespace PRIRETIA.ACE.Wizard
                                 sDeviceCV.CustomFormats.Control.T = sDeviceCV.CustomFormats.Control.L;
                                 
                                 // Put stores the changed settings first, and then
-                                // InternalICompoentApply applies them. Swapping the two calls
+                                // InternalIComponentApply applies them. Swapping the two calls
                                 // would apply before the new format is stored.
                                 sDeviceCV.iAspect.Put(sDeviceCV);
-                                InternalICompoentApply();
+                                InternalIComponentApply();
                             }
                         }      
                     }
@@ -182,7 +182,7 @@ namespace PRIRETIA.ACE.Wizard
                                     
                                     // Store the settings before applying them.
                                     sDeviceCV2.iAspect.Put(sDeviceCV2);
-                                    InternalICompoentApply();
+                                    InternalIComponentApply();
                                 }
                             }      
                         }

@@ -308,7 +308,7 @@ namespace PRIRETIA.ACE.Wizard
                         // Single ...
                     case MANNERISM.SINGLE:
                         // be sure this is in the proper place
-                        if (0 < dm_Wizard.bCVOn)
+                        if (0 < dm_Wizard.iCVOn)
                         {
                             //First display is CV
                             DisplayPictureBox.Location = new Point(baseLeft - 60, baseTop + 64);
@@ -425,11 +425,11 @@ namespace PRIRETIA.ACE.Wizard
             ArrangeUI();
 
             //Show/Hide the CV and Apply button
-            if (dm_Wizard.bCVOn == 1)
+            if (dm_Wizard.iCVOn == 1)
             {
                 RefreshCVModes();
             }
-            else if (dm_Wizard.bCVOn == 2)
+            else if (dm_Wizard.iCVOn == 2)
             {
                 RefreshCV2Modes();
             }
@@ -449,7 +449,7 @@ namespace PRIRETIA.ACE.Wizard
             }
             else
             {
-                switch (dm_Wizard.bCVOn)
+                switch (dm_Wizard.iCVOn)
                 {
                     case 0:
                     default:
@@ -545,7 +545,7 @@ namespace PRIRETIA.ACE.Wizard
                 // of the pending changes together.
                 if (bApplyRequired)
                 {
-                    InternalICompoentApply();
+                    InternalIComponentApply();
                 }
             }
             catch (Exception x)
@@ -561,7 +561,7 @@ namespace PRIRETIA.ACE.Wizard
         /// Simplified way to call apply based on global member noRevertApply
         /// </summary>
         /// <returns></returns>
-        private bool InternalICompoentApply()
+        private bool InternalIComponentApply()
         {
             // Returns true as soon as a component is found, even if Apply then throws.
             bool ret = false;

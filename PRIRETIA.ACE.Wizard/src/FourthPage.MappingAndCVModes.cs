@@ -349,7 +349,7 @@ namespace PRIRETIA.ACE.Wizard
             try{
                 // Mode list refresh only runs while TV/component output is on; otherwise the combo
                 // box keeps its previous contents.
-                if (1 == dm_Wizard.bCVOn)
+                if (1 == dm_Wizard.iCVOn)
                 {
                     SDeviceCV sDeviceCV = dm_Wizard.populateUIArgs.sDeviceCV;
                     cbCVModes.Items.Clear();

@@ -816,7 +816,7 @@ namespace PRIRETIA.ACE.Wizard
 				dm_Wizard.ViewSelected = DM_Wizard.Views.FullScreenVideo;
 			}
 
-			// Two displays go to ThirdPage. Otherwise bCVOn picks the page, and any value other
+			// Two displays go to ThirdPage. Otherwise iCVOn picks the page, and any value other
 			// than 1 or 2 leads to FourthPage.
 			if (dm_Wizard.numDisplaySelected == 2)
 			{
@@ -824,7 +824,7 @@ namespace PRIRETIA.ACE.Wizard
 			}
             
 
-            switch ( dm_Wizard.bCVOn )
+            switch ( dm_Wizard.iCVOn )
             {        
                 case 1: 
                      return "CVFormatPage";
