@@ -268,8 +268,8 @@ namespace PRIRETIA.ACE.Wizard
 								{
                                     // The CV device's own adapter supplies the current mode to be
                                     // matched against the list entries.
-                                    SGraphicsAdapter csa = (1 == dm_Wizard.iCVOn) ? dm_Wizard.adapterList[dm_Wizard.populateUIArgs.sDeviceCV.DeviceInfo.ActualAdapterIndex] as SGraphicsAdapter : dm_Wizard.adapterList[dm_Wizard.populateUIArgs.sDeviceCV2.DeviceInfo.ActualAdapterIndex] as SGraphicsAdapter;
-									MODEINFO ctrlMode = csa.displaysManagerInfo.mode.Control.C;
+                                    SGraphicsAdapter cvAdapter = (1 == dm_Wizard.iCVOn) ? dm_Wizard.adapterList[dm_Wizard.populateUIArgs.sDeviceCV.DeviceInfo.ActualAdapterIndex] as SGraphicsAdapter : dm_Wizard.adapterList[dm_Wizard.populateUIArgs.sDeviceCV2.DeviceInfo.ActualAdapterIndex] as SGraphicsAdapter;
+									MODEINFO ctrlMode = cvAdapter.displaysManagerInfo.mode.Control.C;
 									
 									int Index = -1;
 

@@ -121,11 +121,11 @@ namespace PRIRETIA.ACE.Wizard
 						case ConnectType.VIDEOWONDER:
 							// Same copy, change and write-back as the XPRESS case, and 16:9 is
 							// also cleared.
-							FormatsInfo tmpDualLinkFormatsInfo = tmpDeviceCV2.FormatSettings.CustomSettings.T;
-							tmpDualLinkFormatsInfo.F_480i30 = true;
-							tmpDualLinkFormatsInfo.F_540p60 = false;
-							tmpDualLinkFormatsInfo.F_16by9 = false;
-							tmpDeviceCV2.FormatSettings.CustomSettings.T = tmpDualLinkFormatsInfo;
+							FormatsInfo tmpVideoWonderFormatsInfo = tmpDeviceCV2.FormatSettings.CustomSettings.T;
+							tmpVideoWonderFormatsInfo.F_480i30 = true;
+							tmpVideoWonderFormatsInfo.F_540p60 = false;
+							tmpVideoWonderFormatsInfo.F_16by9 = false;
+							tmpDeviceCV2.FormatSettings.CustomSettings.T = tmpVideoWonderFormatsInfo;
 
 							if (tmpDeviceCV2.FormatSettings.CustomSettings.T.F_720p60) {
 								cbCVModes.Items.Add(standardModeText720p);

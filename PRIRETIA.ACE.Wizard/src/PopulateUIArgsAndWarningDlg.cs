@@ -27,10 +27,10 @@ namespace PRIRETIA.ACE.Wizard
 		/// Wraps the single prefix in a one-element array. A null argument is stored as that
 		/// element rather than rejected.
 		/// </summary>
-		public PopulateUIArgs(string _RegistryPrefixes)
+		public PopulateUIArgs(string registryPrefix)
 		{
 			this.RegistryPrefixes = new string[1];
-			this.RegistryPrefixes[0] = _RegistryPrefixes;
+			this.RegistryPrefixes[0] = registryPrefix;
 		}
 	}
 
