@@ -361,6 +361,7 @@ namespace Tests
 				// The LCD is plugged in.
 				File.WriteAllText(config, File.ReadAllText(config).Replace("name=\"Panel\" status=\"false\"", "name=\"Panel\" status=\"true\""));
 				runtime.Send("detect");
+				Assert.True(runtime.WaitFor("Detect", 1, 30000), "the Runtime did not finish notifying the change");
 				Wait<DM_Wizard>(x => Boxes(x).Contains("cbLCD:False"));
 
 				runtime.Send("skin Blackstar");
